@@ -1,0 +1,9 @@
+namespace BudgetApp
+{
+	/// <summary>
+	/// Handler signature for events that carry DataEventArgs.
+	/// </summary>
+	public delegate void DataEnterEventHandler(object sender, DataEventArgs e);
+
+	public delegate void LookupEventHandler(object sender, LookupEventArgs e);
+}

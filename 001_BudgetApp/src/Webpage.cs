@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+
+namespace BudgetApp
+{
+    /// <summary>
+    /// Fetches one web page and returns its body as text; every failure collapses to an empty
+    /// string.
+    /// </summary>
+    public class Webpage
+    {
+        #region ---- Variablen ------------------------------------------------------
+        private string url;
+        private HttpWebRequest webrequest;
+        private HttpWebResponse res;
+        #endregion
+
+        #region ---- Konstruktor ----------------------------------------------------
+        public Webpage()
+        {
+        }
+        #endregion
+
+        #region ---- Routinen -------------------------------------------------------
+
+        public string GetResponse(string url)
+        {
+            this.url = url;
+            webrequest = (HttpWebRequest)WebRequest.Create(url);
+            webrequest.ContentType = "text/html";
+            webrequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1)";
+
+            try
+            {
+                // Any exception here, including HTTP error statuses that GetResponse throws as
+                // WebException, is caught below, so callers cannot tell a failed request from an
+                // empty page.
+                res = (HttpWebResponse)webrequest.GetResponse();
+                // Read the response from the server
+                StreamReader reader = new StreamReader(res.GetResponseStream(), Encoding.ASCII);
+                // Decoding as ASCII turns every byte above 127 into '?', so umlauts and other
+                // non-ASCII characters in the page do not survive.
+                string html = reader.ReadToEnd();
+                reader.Close();
+
+                return html;
+            }
+            catch (Exception Exception1)
+            {
+                Console.WriteLine("--> Fehler: " + Exception1.Message);
+            }
+            // Reached only after the catch; the response object is not closed on this path or the
+            // success path.
+            return string.Empty;
+        }
+        #endregion
+    }
+}
