@@ -117,9 +117,24 @@ namespace BudgetApp
 		public void ReportClean(int nMonate, int nQuartale, int nJahre)
 		{
 			betrag = 0.0;
+			usage = 0;
 			monatsbetrag	= new double[nMonate];
 			quartalsbetrag	= new double[nQuartale];
 			jahresbetrag	= new double[nJahre];
+		}
+
+		/// <summary>
+		/// Adds one posting to month slot index (0 is December of the current year, growing into
+		/// the past), to its quarter index/3 and year index/12, and to Betrag, and counts it in
+		/// usage.
+		/// </summary>
+		public void ReportAdd(double x, int index)
+		{
+			usage++;
+			betrag += x;
+			monatsbetrag[index] += x;
+			quartalsbetrag[index / 3] += x;
+			jahresbetrag[index / 12] += x;
 		}
 
 		private static string Quote(string text)

@@ -4,6 +4,4 @@ namespace BudgetApp
 	/// Handler signature for events that carry DataEventArgs.
 	/// </summary>
 	public delegate void DataEnterEventHandler(object sender, DataEventArgs e);
-
-	public delegate void LookupEventHandler(object sender, LookupEventArgs e);
 }

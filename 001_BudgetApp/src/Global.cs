@@ -779,11 +779,49 @@ namespace BudgetApp
 			DataFillKonten(list);
 
 			// Without a report filter only the account rows are shown.
-			if(Settings.m_FilterReport != FilterReport.Ohne)
+			if(Settings.m_FilterReport != FilterReport.EinAus)
 			{
 				DataFillEinnahmen(list);
 				DataFillAusgaben(list);
 			}
+		}
+
+		public static void DataFillKonten(ListView list)
+		{
+			foreach(Konto konto in alKonto)
+				list.Items.Add(HelperReportZeile(list, konto.Name, konto.MonatsBetrag, Tabelle.Konto));
+		}
+		public static void DataFillEinnahmen(ListView list)
+		{
+			foreach(Einnahmen einnahmen in alEinnahmen)
+				list.Items.Add(HelperReportZeile(list, einnahmen.Name, einnahmen.MonatsBetrag, Tabelle.Einnahmen));
+		}
+		public static void DataFillAusgaben(ListView list)
+		{
+			foreach(Ausgaben ausgaben in alAusgaben)
+				list.Items.Add(HelperReportZeile(list, ausgaben.Name, ausgaben.MonatsBetrag, Tabelle.Ausgaben));
+		}
+		/// <summary>
+		/// One report row: the name; in column 1 the opening balance in the balance view, else the
+		/// sum of the shown periods; then each column's period as HelperGetColumnName numbers it.
+		/// </summary>
+		private static ListViewItem HelperReportZeile(ListView list, string name, Func<int,double> monatsBetrag, Tabelle tabelle)
+		{
+			bool einAus = (Settings.m_FilterReport==FilterReport.EinAus);
+			double summe = 0;
+			string[] werte = new string[list.Columns.Count-2];
+			for(int spalte=2;spalte<list.Columns.Count;spalte++)
+			{
+				double wert = monatsBetrag(einAus ? spalte-1 : spalte-2+HelperReportIndexOffset());
+				if(HelperGetColumnWidth(spalte,1)>0)
+					summe += wert;
+				werte[spalte-2] = DisplayValue(wert);
+			}
+			ListViewItem item = new ListViewItem(name);
+			item.BackColor = GetAktionColor(tabelle);
+			item.SubItems.Add(DisplayValue(einAus ? monatsBetrag(0) : summe));
+			item.SubItems.AddRange(werte);
+			return item;
 		}
 
 		#endregion
@@ -1821,7 +1859,7 @@ namespace BudgetApp
 		public static int HelperReportIndexOffset()
 		{
 			int reportIndexOffset = Global.RestMonate;
-			if(Settings.m_FilterReport==FilterReport.Ohne) reportIndexOffset = 0;
+			if(Settings.m_FilterReport==FilterReport.EinAus) reportIndexOffset = 0;
 			if(Settings.m_FilterReport==FilterReport.Jahr) reportIndexOffset = 0;
 			if(Settings.m_FilterReport==FilterReport.Quartal) reportIndexOffset = Global.RestMonate/3;
 			return reportIndexOffset;
@@ -1841,7 +1879,7 @@ namespace BudgetApp
 				visible = (jahreseinnahmen.Length > spalte);
 			else if(Settings.m_FilterReport==FilterReport.Quartal)
 				visible = (quartalseinnahmen.Length - Global.HelperReportIndexOffset() > spalte);
-			else if(Settings.m_FilterReport==FilterReport.Ohne)
+			else if(Settings.m_FilterReport==FilterReport.EinAus)
 				visible = (spalte <5);
 			else
 				visible = true;
@@ -1853,7 +1891,7 @@ namespace BudgetApp
 		{
 			if(spalte==1) 
 			{
-				if(Settings.m_FilterReport==FilterReport.Ohne) 
+				if(Settings.m_FilterReport==FilterReport.EinAus) 
 					return X.GetString("Anfangsstand");
 				else
 					return X.GetString("SummeReport");
@@ -1868,7 +1906,7 @@ namespace BudgetApp
 				int kalMonthIndex = KalenderMonat-spalte;
 				name = Global.HelperMonatsShortName(kalMonthIndex)+" "+Global.JahrName(kalMonthIndex).Substring(2);
 			}
-			else if(Settings.m_FilterReport==FilterReport.Ohne)
+			else if(Settings.m_FilterReport==FilterReport.EinAus)
 			{
 				if(spalte==0)
 					name = nameEinnahmen;
@@ -2057,6 +2095,15 @@ namespace BudgetApp
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// Adds the second array into the first, element by element.
+		/// </summary>
+		public static void HelperAddArray(double[] summe, double[] werte)
+		{
+			for(int i=0;i<summe.Length && i<werte.Length;i++)
+				summe[i] += werte[i];
+		}
 
 		/// <summary>
 		/// Sums nWerte values from indexStart and stops at the end of the array. Example: values

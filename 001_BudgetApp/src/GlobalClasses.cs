@@ -8,7 +8,6 @@ namespace BudgetApp
 	using System.IO;
 	using System.ComponentModel;
 	using System.Collections;
-	using FrameLib;
 
 	public class Konto
 	{
@@ -23,6 +22,29 @@ namespace BudgetApp
 		private double[] quartalsbetrag;
 		private double[] jahresbetrag;
 		private double[] balance;
+		public Konto()
+		{
+		}
+
+		/// <summary>
+		/// Reads what ToString and the lookup dialog write: an optional leading Global.nameKonto
+		/// column, then name and start value, and draws a new id.
+		/// </summary>
+		public Konto(string line)
+		{
+			string[] words = line.Split('\t');
+			int nOffset = 0;
+			if (words[0] == Global.nameKonto)
+				nOffset++;
+			if (words.Length >= 1 + nOffset)
+			{
+				Name = words[nOffset];
+				if (words.Length > 1 + nOffset && words[1 + nOffset].Length > 0)
+					Start = double.Parse(words[1 + nOffset]);
+				Id = Global.GetUniqueId(Tabelle.Konto);
+			}
+		}
+
 		// Properties
 
 		public int Id
@@ -155,6 +177,7 @@ namespace BudgetApp
 		public void ReportClean( int nMonate, int nQuartale, int nJahre )
 		{
 			Stand = 0;
+			usage = 0;
 
 			monatsbetrag = new double[nMonate];
 			quartalsbetrag = new double[nQuartale];
@@ -163,6 +186,40 @@ namespace BudgetApp
 
 			balance[1] = balance[2] = balance[3] = 0;
 			balance[0] = balance[4] = Start;
+		}
+
+		/// <summary>
+		/// Adds one posting to Stand and to the month, quarter and year slots as the categories
+		/// do. The balance gets it as opening balance before the filter period, by its type
+		/// within it, and in the end balance unless it lies after the period.
+		/// </summary>
+		public void ReportAdd(double x, int index, FilterStatus sFilter, BuchungsTyp typ)
+		{
+			usage++;
+			stand += x;
+			monatsbetrag[index] += x;
+			quartalsbetrag[index / 3] += x;
+			jahresbetrag[index / 12] += x;
+
+			if (sFilter == FilterStatus.VorFilter)
+			{
+				balance[0] += x;
+			}
+			else if (sFilter == FilterStatus.ImFilter)
+			{
+				if (typ == BuchungsTyp.Einnahmen)
+					balance[1] += x;
+				else if (typ == BuchungsTyp.Ausgaben)
+					balance[2] += x;
+				else
+					balance[3] += x;
+				balance[5] += x;
+			}
+
+			if (sFilter != FilterStatus.NachFilter)
+			{
+				balance[4] += x;
+			}
 		}
 
         public string GetSQL(DataAktion aktion)

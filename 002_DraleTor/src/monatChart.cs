@@ -206,6 +206,36 @@ namespace DraleTor
 			Draw(g, rw);
 			}
 
+		/// <summary>
+		/// Lays the corner points out in r and draws the whole chart into it: the plot runs from
+		/// p0 (bottom left) to p1 (bottom right), the y axis stands at p1 with its labels to the
+		/// right, p3 is its top, and the names start at p2.
+		/// </summary>
+		public void Draw(Graphics g, Rectangle r)
+			{
+			tinyX = r.Width / 100f;
+			gs = new PointF(r.Width / 20f, xFont.Height / 2f);
+			float wLabel = g.MeasureString(yStop.ToString(FORMAT_BETRAG), xFont).Width + 3 * tinyX;
+			p1 = new PointF(r.Right - wLabel, r.Bottom - 2.5f * xFont.Height - gs.Y);
+			p3 = new PointF(p1.X, r.Top + xFont.Height);
+			p0 = new PointF(r.Left + 2 * tinyX, p1.Y);
+			p2 = new PointF(p0.X + tinyX, p3.Y + gs.Y);
+
+			DrawHorzLinien(g);
+			if (typDarstellung == 1)
+				DrawBalken(g);
+			else
+				DrawLines(g);
+			DrawYAchse(g);
+			DrawXAchse(g);
+			DrawNames(g);
+
+			StringFormat sf = new StringFormat();
+			sf.Alignment = StringAlignment.Center;
+			RectangleF rName = new RectangleF(p0.X, p0.Y + gs.Y + xFont.Height, p1.X - p0.X, xFont.Height * 1.5f);
+			g.DrawString(MyName, xFont, Brushes.Black, rName, sf);
+			}
+
 		private void DrawHorzLinien(Graphics g)
 			{
 			float yStep = (yStop - yStart) / nStep;

@@ -77,6 +77,39 @@ namespace DraleTor
 			Draw( g, rw);
 			}
 
+		/// <summary>
+		/// Draws the pie at the left of r, one slice per value in GetColor's colours, the legend
+		/// of names and amounts to its right, and MyName below.
+		/// </summary>
+		public void Draw(Graphics g, Rectangle r)
+			{
+			float tiny = r.Width / 100f + 2;
+			radius = System.Math.Min(r.Height - 2 * xFont.Height - 2 * tiny, r.Width / 2f - 2 * tiny) / 2;
+			rectPie = new RectangleF(r.Left + tiny, r.Top + tiny, 2 * radius, 2 * radius);
+
+			float start = -90f;
+			float xi = rectPie.Right + 2 * tiny;
+			float yi = rectPie.Top;
+			for (int i = 0 ; i < values.Count ; i++)
+				{
+				double val = (double)values[i];
+				Brush brush = new SolidBrush(GetColor(i));
+				if (summe != 0 && radius > 0)
+					{
+					float sweep = (float)(val / summe * 360.0);
+					g.FillPie(brush, rectPie.X, rectPie.Y, rectPie.Width, rectPie.Height, start, sweep);
+					g.DrawPie(Pens.Gray, rectPie.X, rectPie.Y, rectPie.Width, rectPie.Height, start, sweep);
+					start += sweep;
+					}
+				g.FillRectangle(brush, xi, yi, xFont.Height, xFont.Height);
+				g.DrawRectangle(Pens.Gray, xi, yi, xFont.Height, xFont.Height);
+				string s = val.ToString(FORMAT_BETRAG) + "  " + (string)names[i];
+				g.DrawString(s, xFont, Brushes.Black, xi + 1.5f * xFont.Height, yi);
+				yi += xFont.Height * 1.2f;
+				}
+			g.DrawString(MyName, xFont, Brushes.Black, r.Left + tiny, r.Bottom - xFont.Height - tiny);
+			}
+
 		private Color GetColor(int index)
 			{
 			Color c = Color.Beige;
