@@ -81,6 +81,11 @@ namespace System.Data.OleDb
 			this.connection = connection;
 		}
 
+		public string CommandText
+		{
+			get { return sql; }
+		}
+
 		public OleDbConnection Connection
 		{
 			get { return connection; }

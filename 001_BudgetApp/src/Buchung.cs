@@ -13,7 +13,7 @@ namespace BudgetApp
         private double betrag;
         private int vonKonto;
         private int nachKonto;
-        private bool error;
+        protected bool error;
         private bool frozen;
 
         public Buchung()

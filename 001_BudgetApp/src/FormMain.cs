@@ -2434,6 +2434,9 @@ namespace BudgetApp {
 
 		private void menuItemViewDauer_Click(object sender, System.EventArgs e)
 		{
+			DlgDauer dlg = new DlgDauer(this);
+			dlg.ShowDialog(this);
+			dlg.Dispose();
 		}
 		// ===
 

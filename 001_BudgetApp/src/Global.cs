@@ -56,6 +56,7 @@ namespace BudgetApp
 		public static ArrayList alKonto = new ArrayList();
 		public static ArrayList alEinnahmen = new ArrayList();
 		public static ArrayList alAusgaben = new ArrayList();
+		public static ArrayList alDauerauftrag = new ArrayList();
 		/// <summary>
 		/// Undo history. Each entry is the first letter of the localized action name followed by
 		/// the logged record text. iAktion is the number of entries that can be undone; entries at
@@ -623,6 +624,12 @@ namespace BudgetApp
 					if(rt.Id > nextId)
 						nextId=rt.Id;
 			}
+			else if(tabelle==Tabelle.Dauerauftrag)
+			{
+				foreach(Dauerauftrag rt in alDauerauftrag)
+					if(rt.Id > nextId)
+						nextId=rt.Id;
+			}
 			nextId++;
 			
 			return nextId;
@@ -662,6 +669,13 @@ namespace BudgetApp
 				if(loc.ToString() == name)
 					return loc;
 			return new Buchung();
+		}
+		public static Dauerauftrag GetDauerauftrag(int id)
+		{
+			foreach(Dauerauftrag loc in alDauerauftrag)
+				if(loc.Id == id)
+					return loc;
+			return new Dauerauftrag();
 		}
 		public static Konto GetKonto(int id)
 		{
@@ -891,6 +905,7 @@ namespace BudgetApp
 				alKonto = new ArrayList();
 				alEinnahmen = new ArrayList();
 				alAusgaben = new ArrayList();
+				alDauerauftrag = new ArrayList();
 				
 				sql = "SELECT * FROM Einnahmen";
 				OleDbCommand cmd = new OleDbCommand (sql, connection);
@@ -970,6 +985,25 @@ namespace BudgetApp
 					alBuchung.Add(HC);
 				}
 				dr.Close();
+
+				sql = "SELECT * FROM Dauerauftrag";
+				cmd = new OleDbCommand (sql, connection);
+				dr = cmd.ExecuteReader();
+				while(dr.Read())
+				{
+					Dauerauftrag HC = new Dauerauftrag();
+					HC.Name = (string)dr["name"];
+					HC.Id = (int)dr["id"];
+					HC.DatumStart = (DateTime)dr["datumStart"];
+					HC.DatumEnde = (DateTime)dr["datumEnde"];
+					HC.Periode = (PeriodeTyp)dr["periode"];
+					HC.Typ = (BuchungsTyp)dr["typ"];
+					HC.Betrag = (double)dr["betrag"];
+					HC.VonKonto = (int)dr["vonKonto"];
+					HC.NachKonto = (int)dr["nachKonto"];
+					alDauerauftrag.Add(HC);
+				}
+				dr.Close();
 				bReturn = true;
 			} 
 			catch(Exception e) 
@@ -994,11 +1028,15 @@ namespace BudgetApp
 		/// </summary>
 		public static bool ExecuteNonQuery(string sCmd)
 		{
+			return ExecuteNonQuery(new OleDbCommand(sCmd));
+		}
+		public static bool ExecuteNonQuery(OleDbCommand cmd)
+		{
+			string sCmd = cmd.CommandText;
 			T((int)TraceLevel.Verbose,"ExecuteNonQuery",sCmd);
 			int affectedRows = 0;
 			try 
 			{
-				OleDbCommand cmd = new OleDbCommand(sCmd);
 				cmd.Connection = new OleDbConnection(MyConnection);
 				cmd.Connection.Open();
 				affectedRows = cmd.ExecuteNonQuery();
@@ -1393,6 +1431,31 @@ namespace BudgetApp
 				Global.LogAktion(data, DataAktion.DataNew);
 			}
 			return newid;
+		}
+		/// <summary>
+		/// Adds, updates or deletes a standing order in the book and keeps a copy of it in
+		/// alDauerauftrag, so later edits in the entry form do not reach the list unsaved.
+		/// </summary>
+		public static bool DauerauftragAktion(Dauerauftrag dauer, DataAktion aktion)
+		{
+			if(!ExecuteNonQuery(dauer.GetCommand(aktion)))
+				return false;
+			foreach(Dauerauftrag tmp in alDauerauftrag)
+			{
+				if(tmp.Id == dauer.Id)
+				{
+					alDauerauftrag.Remove(tmp);
+					break;
+				}
+			}
+			if(aktion != DataAktion.DataDelete)
+			{
+				Dauerauftrag kopie = new Dauerauftrag();
+				kopie.SetValues(dauer.ToString());
+				kopie.Id = dauer.Id;
+				alDauerauftrag.Add(kopie);
+			}
+			return true;
 		}
 		#region Datensätze zu Tabellen hinzufügen
 		public static string GetAktionName(Tabelle tabelle)

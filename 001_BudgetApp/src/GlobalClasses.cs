@@ -1067,7 +1067,8 @@ namespace BudgetApp
 		Buchung = 1,
 		Konto = 2,
 		Einnahmen = 3,
-		Ausgaben = 4
+		Ausgaben = 4,
+		Dauerauftrag = 5
 	}
 
 	public enum Status
