@@ -1262,10 +1262,10 @@ namespace BudgetApp
 					if(BufRec.Id == buchung.Id)
 					{
 						// Logs the old and new record text, each on its own line with a leading
-						// tab. UndoRedo splits the pair at that line break.
+						// tab. UndoRedo splits the pair at that "\r\n" line break.
 						string oldValue = "\t"+BufRec.ToString();
 						string newValue = "\t"+buchung.ToString();
-						string line = oldValue+Environment.NewLine+newValue;
+						string line = oldValue+"\r\n"+newValue;
 						Global.LogAktion(line, DataAktion.DataUpdate);
 						// The values are copied into the existing object, so references held
 						// elsewhere stay valid.
