@@ -98,3 +98,15 @@ static class Modal
 		return count;
 	}
 }
+
+static class Feld
+{
+	/// <summary>
+	/// A control or field of a form, by the name the designer gave it.
+	/// </summary>
+	public static T Von<T>(object o, string name)
+	{
+		return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic
+			| System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(o);
+	}
+}
