@@ -51,14 +51,15 @@ static class Book
 	}
 
 	/// <summary>
-	/// Adds a booking as the entry form's text gives it: date, type, amount, from, to, note.
+	/// Adds a booking as the entry form does: its fields read into a Buchung, whose text is added.
 	/// </summary>
 	public static int Buchen(DateTime datum, BuchungsTyp typ, double betrag, string von, string nach, string name)
 	{
 		string typName = typ == BuchungsTyp.Einnahmen ? Global.nameEinnahmen
 			: typ == BuchungsTyp.Ausgaben ? Global.nameAusgaben : Global.nameUmbuchung;
-		return Global.AddDatensatz(string.Join("\t", new string[] {
-			datum.ToShortDateString(), typName, betrag.ToString(), von, nach, name }), Tabelle.Buchung);
+		Buchung buchung = new Buchung(string.Join("\t", new string[] {
+			datum.ToShortDateString(), typName, betrag.ToString(), von, nach, name }));
+		return Global.AddDatensatz(buchung.ToString(), Tabelle.Buchung);
 	}
 }
 

@@ -1,0 +1,262 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BudgetApp;
+using Xunit;
+
+public class ProgramTests
+{
+	static FormMain Offen(string path)
+	{
+		FormMain form = Programm.Start();
+		Modal.Answer(() => Programm.Menu(form, "menuItemOpen"), f => Programm.Datei(f, path));
+		return form;
+	}
+
+	/// <summary>
+	/// Fills the entry form: aktion 0 expenses, 1 income, 2 transfer.
+	/// </summary>
+	static void Eingeben(FormMain form, DateTime datum, int aktion, string betrag, string von, string nach, string name)
+	{
+		BuchungEingabe e = Feld.Von<BuchungEingabe>(form, "buchungEingabe1");
+		Feld.Von<DateTimePicker>(e, "dateTimeDatum").Value = datum;
+		Feld.Von<ComboBox>(e, "comboAktion").SelectedIndex = aktion;
+		Feld.Von<ComboBox>(e, "comboVonKonto").SelectedItem = von;
+		Feld.Von<ComboBox>(e, "comboNachKonto").SelectedItem = nach;
+		Feld.Von<TextBox>(e, "textBoxBetrag").Text = betrag;
+		Feld.Von<TextBox>(e, "textBoxName").Text = name;
+	}
+
+	static int Klick(object control, string button, Action<Form> answer)
+	{
+		return Modal.Answer(() => Feld.Von<Button>(control, button).PerformClick(), answer);
+	}
+
+	static void Ja(Form f)
+	{
+		f.DialogResult = f is DlgAsk ? DialogResult.OK : DialogResult.Yes;
+	}
+
+	static string[] Zeile(ListViewItem item)
+	{
+		return item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text).ToArray();
+	}
+
+	[Fact]
+	public void StartReadsTheSettingsReopensTheLastBookAndSavesOnExit()
+	{
+		string path = Book.MitStammdaten();
+		Book.Buchen(new DateTime(2019, 3, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "March");
+
+		FormMain form = Programm.Start();
+		Assert.Equal(3, Feld.Von<TabControl>(form, "tabControlMain").TabPages.Count);
+		Assert.Equal(FilterZeit.Heute, Settings.m_FilterZeit);
+		Assert.Equal(80, form.listViewBuchungen.Columns[0].Width);
+		Assert.Equal("", Settings.m_currentBook);
+		Assert.True(Global.DataLoad(path));
+		form.listViewBuchungen.Columns[5].Width = 321;
+		Programm.Beenden(form);
+		Assert.True(File.Exists(Programm.Einstellungen));
+
+		form = Programm.Start(neu: false);
+		Assert.Equal(path, Settings.m_currentBook);
+		Assert.Single(Global.alBuchung);
+		Assert.Single(form.listViewBuchungen.Items);
+		Assert.Equal(321, form.listViewBuchungen.Columns[5].Width);
+		Assert.Contains(Global.BookName, form.Text);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void FileNewCopiesTheTemplateAndOpensTheAccountsDialog()
+	{
+		FormMain form = Programm.Start();
+		string path = Path.Combine(Path.GetTempPath(), "neu" + Guid.NewGuid().ToString("N") + ".mdb");
+		int dialoge = Modal.Answer(() => Programm.Menu(form, "menuItemNew"), f =>
+		{
+			if (f is DlgLookup)
+			{
+				Feld.Von<TextBox>(f, "textBoxName").Text = "Salary";
+				Feld.Von<Button>(f, "buttonNew").PerformClick();
+				f.DialogResult = DialogResult.Cancel;
+			}
+			else
+				Programm.Datei(f, path);
+		});
+		Assert.Equal(2, dialoge);
+		Assert.Equal(path, Settings.m_currentBook);
+		Assert.True(Global.DataLoad(path));
+		Assert.Equal("Salary", ((Einnahmen)Assert.Single(Global.alEinnahmen)).Name);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void FileOpenAndTheRecentFilesLoadTheirBooks()
+	{
+		string erstes = Book.MitStammdaten();
+		string zweites = Book.Neu();
+		FormMain form = Programm.Start();
+		Modal.Answer(() => Programm.Menu(form, "menuItemOpen"), f => Programm.Datei(f, erstes));
+		Assert.Equal(erstes, Settings.m_currentBook);
+		Assert.Equal(2, Global.alKonto.Count);
+		Assert.Equal(3, Feld.Von<ComboBox>(form, "comboBoxKonto").Items.Count);
+
+		Modal.Answer(() => Programm.Menu(form, "menuItemOpen"), f => Programm.Datei(f, zweites));
+		Assert.Empty(Global.alKonto);
+		typeof(FormMain).GetMethod("menuItemFile_Popup", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+		Assert.Equal("&2 " + erstes, Feld.Von<MenuItem>(form, "menuItem_MRU1").Text);
+		Assert.False(Feld.Von<MenuItem>(form, "menuItem_MRU2").Visible);
+
+		Programm.Menu(form, "menuItem_MRU1");
+		Assert.Equal(erstes, Settings.m_currentBook);
+		Assert.Equal(2, Global.alKonto.Count);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void BookingsAreEnteredChangedAndDeletedWithTheirConfirmation()
+	{
+		string path = Book.MitStammdaten();
+		FormMain form = Offen(path);
+		BuchungEingabe eingabe = Feld.Von<BuchungEingabe>(form, "buchungEingabe1");
+		Eingeben(form, new DateTime(2019, 3, 1), 1, "1000", "Salary", "Bank", "March");
+		Assert.Equal(1, Klick(eingabe, "buttonNew", Ja));
+		ListViewItem item = Assert.Single(form.listViewBuchungen.Items.Cast<ListViewItem>());
+		Assert.Equal(new string[] { new DateTime(2019, 3, 1).ToShortDateString(), "Income", 1000.0.ToString("C"), "Salary", "Bank", "March" }, Zeile(item));
+
+		item.Selected = true;
+		Assert.Equal("March", Feld.Von<TextBox>(eingabe, "textBoxName").Text);
+		Feld.Von<TextBox>(eingabe, "textBoxBetrag").Text = "1200";
+		// The confirmation answered with "ask no more" turns the option off.
+		Klick(eingabe, "buttonUpdate", f => { ((DlgAsk)f).checkBox.Checked = true; Ja(f); });
+		Assert.False(Settings.IsTrue(Option.AskUpdate));
+		Assert.Equal(1200.0.ToString("C"), form.listViewBuchungen.Items[0].SubItems[2].Text);
+		Feld.Von<TextBox>(eingabe, "textBoxBetrag").Text = "1300";
+		Assert.Equal(0, Klick(eingabe, "buttonUpdate", Ja));
+		Assert.Equal(1300.0.ToString("C"), form.listViewBuchungen.Items[0].SubItems[2].Text);
+
+		// Setup > Delete, declined: nothing is written.
+		form.listViewBuchungen.Items[0].Selected = true;
+		Assert.Equal(1, Modal.Answer(() => Programm.Menu(form, "menuItemTransDelete"), f => f.DialogResult = DialogResult.Cancel));
+		Assert.Single(form.listViewBuchungen.Items);
+		Modal.Answer(() => Programm.Menu(form, "menuItemTransDelete"), Ja);
+		Assert.Empty(form.listViewBuchungen.Items);
+		Assert.True(Global.DataLoad(path));
+		Assert.Empty(Global.alBuchung);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void UndoAndRedoReplayBookingChanges()
+	{
+		string path = Book.MitStammdaten();
+		int id = Book.Buchen(new DateTime(2019, 3, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "March");
+		FormMain form = Offen(path);
+		Buchung neu = new Buchung();
+		neu.SetValues(Global.GetBuchung(id).ToString());
+		neu.Id = id;
+		neu.Betrag = 1200;
+		neu.Name = "March, more";
+		Assert.True(Global.UpdateDatensatz(neu));
+
+		Programm.Menu(form, "menuItemUndo");
+		Assert.True(Global.DataLoad(path));
+		Assert.Equal(1000.0, Global.GetBuchung(id).Betrag);
+		Assert.Equal("March", Global.GetBuchung(id).Name);
+		Programm.Menu(form, "menuItemRedo");
+		Assert.Equal(1200.0, Global.GetBuchung(id).Betrag);
+		Assert.Equal("March, more", Global.GetBuchung(id).Name);
+
+		Programm.Menu(form, "menuItemUndo");
+		Programm.Menu(form, "menuItemUndo");
+		Assert.Empty(Global.alBuchung);
+		Programm.Menu(form, "menuItemRedo");
+		Assert.Equal("March", ((Buchung)Assert.Single(Global.alBuchung)).Name);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void CopyPasteAndSelectAllGoThroughTheClipboard()
+	{
+		string path = Book.MitStammdaten();
+		Book.Buchen(new DateTime(2019, 3, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "March");
+		Book.Buchen(new DateTime(2019, 4, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "April");
+		FormMain form = Offen(path);
+		form.listViewBuchungen.Items[0].Selected = true;
+		Programm.Menu(form, "menuItemCopy");
+		string kopie = Clipboard.GetText();
+		Assert.Equal(Global.GetBuchung((int)form.listViewBuchungen.Items[0].Tag).ToString() + "\r\n", kopie);
+
+		// Rows that exist are skipped: nothing to paste.
+		Assert.Equal(1, Modal.Answer(() => Programm.Menu(form, "menuItemPaste"), f => f.DialogResult = DialogResult.OK));
+		Assert.Equal(2, Global.alBuchung.Count);
+		Clipboard.SetText(kopie + kopie.Replace("March", "May").Replace("April", "May").Replace("/01/", "/02/"));
+		Assert.Equal(1, Modal.Answer(() => Programm.Menu(form, "menuItemPaste"), Ja));
+		Assert.Equal(3, Global.alBuchung.Count);
+		Assert.Equal(3, form.listViewBuchungen.Items.Count);
+
+		Programm.Menu(form, "menuItemSelectAll");
+		Assert.Equal(3, Clipboard.GetText().Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).Length);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void BookingListFiltersSortsAndFillsTheEntryForm()
+	{
+		string path = Book.MitStammdaten();
+		Book.Buchen(new DateTime(2019, 3, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "March");
+		Book.Buchen(new DateTime(2019, 4, 1), BuchungsTyp.Ausgaben, 30, "Car / Fuel", "Cash", "Petrol");
+		Book.Buchen(new DateTime(2019, 5, 1), BuchungsTyp.Umbuchung, 200, "Bank", "Cash", "Withdrawal");
+		FormMain form = Offen(path);
+		ComboBox filter = Feld.Von<ComboBox>(form, "comboBoxFilter");
+		Assert.Equal(11, filter.Items.Count);
+		filter.SelectedIndex = (int)FilterZeit.Jahr;
+		Assert.Empty(form.listViewBuchungen.Items);
+		Feld.Von<Button>(form, "buttonPrev").PerformClick();
+		Assert.Equal(FilterZeit.Quartal, Settings.m_FilterZeit);
+		filter.SelectedIndex = 0;
+		Assert.False(Feld.Von<Button>(form, "buttonPrev").Enabled);
+		Feld.Von<Button>(form, "buttonNext").PerformClick();
+		Assert.Equal(FilterZeit.Heute, Settings.m_FilterZeit);
+		Assert.Equal(3, form.listViewBuchungen.Items.Count);
+
+		Feld.Von<ComboBox>(form, "comboBoxKonto").SelectedItem = "Cash";
+		Assert.Equal(new string[] { "Petrol", "Withdrawal" }, form.listViewBuchungen.Items.Cast<ListViewItem>().Select(i => i.SubItems[5].Text).OrderBy(n => n).ToArray());
+		Feld.Von<ComboBox>(form, "comboBoxKonto").SelectedIndex = 0;
+		Assert.Equal(3, form.listViewBuchungen.Items.Count);
+
+		typeof(FormMain).GetMethod("listViewBuchungen_ColumnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.Invoke(form, new object[] { null, new ColumnClickEventArgs(2) });
+		Assert.Equal(new string[] { "Petrol", "Withdrawal", "March" }, form.listViewBuchungen.Items.Cast<ListViewItem>().Select(i => i.SubItems[5].Text).ToArray());
+
+		form.listViewBuchungen.Items[1].Selected = true;
+		BuchungEingabe eingabe = Feld.Von<BuchungEingabe>(form, "buchungEingabe1");
+		Assert.Equal("Withdrawal", Feld.Von<TextBox>(eingabe, "textBoxName").Text);
+		Assert.Equal("Bank", Feld.Von<ComboBox>(eingabe, "comboVonKonto").Text);
+		Assert.True(Feld.Von<Button>(eingabe, "buttonDelete").Enabled);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void PeriodFilterKeepsTheEdgesOfMonthQuarterAndYear()
+	{
+		DateTime heute = DateTime.Today;
+		DateTime monat = new DateTime(heute.Year, heute.Month, 1);
+		DateTime quartal = monat.AddMonths(-(heute.Month - 1) % 3);
+		DateTime jahr = new DateTime(heute.Year, 1, 1);
+		Settings.m_FilterZeit = FilterZeit.Monat;
+		Assert.True(Global.Sichtbar(monat, BuchungsTyp.Ausgaben) && Global.Sichtbar(monat.AddMonths(1).AddDays(-1), BuchungsTyp.Ausgaben));
+		Assert.False(Global.Sichtbar(monat.AddDays(-1), BuchungsTyp.Ausgaben) || Global.Sichtbar(monat.AddMonths(1), BuchungsTyp.Ausgaben));
+		Settings.m_FilterZeit = FilterZeit.Quartal;
+		Assert.True(Global.Sichtbar(quartal, BuchungsTyp.Ausgaben) && Global.Sichtbar(quartal.AddMonths(3).AddDays(-1), BuchungsTyp.Ausgaben));
+		Assert.False(Global.Sichtbar(quartal.AddDays(-1), BuchungsTyp.Ausgaben) || Global.Sichtbar(quartal.AddMonths(3), BuchungsTyp.Ausgaben));
+		Settings.m_FilterZeit = FilterZeit.VorQuartal;
+		Assert.True(Global.Sichtbar(quartal.AddMonths(-3), BuchungsTyp.Ausgaben) && Global.Sichtbar(quartal.AddDays(-1), BuchungsTyp.Ausgaben));
+		Assert.False(Global.Sichtbar(quartal, BuchungsTyp.Ausgaben));
+		Settings.m_FilterZeit = FilterZeit.VorJahr;
+		Assert.True(Global.Sichtbar(jahr.AddYears(-1), BuchungsTyp.Ausgaben) && Global.Sichtbar(jahr.AddDays(-1), BuchungsTyp.Ausgaben));
+		Assert.False(Global.Sichtbar(jahr, BuchungsTyp.Ausgaben) || Global.Sichtbar(jahr.AddYears(-1).AddDays(-1), BuchungsTyp.Ausgaben));
+		Settings.m_FilterZeit = FilterZeit.Alle;
+	}
+}
