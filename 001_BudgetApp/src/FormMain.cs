@@ -2266,7 +2266,11 @@ namespace BudgetApp {
 				PrintPreviewDialog preview = printPreviewDialog;
 				preview.WindowState = FormWindowState.Maximized;
 				preview.Document = printDocument;
+				// Mono's preview leaves its own print controller on the document; the next print
+				// must go to the printer again.
+				PrintController printController = printDocument.PrintController;
 				preview.ShowDialog();
+				printDocument.PrintController = printController;
 			}
 			catch(System.Exception ex)
 			{

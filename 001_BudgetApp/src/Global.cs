@@ -1643,10 +1643,9 @@ namespace BudgetApp
 				LinesTotal = Global.mama.listViewKonten.Items.Count;
 			}
 
-			Graphics mGraphics = printDialog.PrinterSettings.CreateMeasurementGraphics();
-			// Each line takes 1.2 times the font height. Example: an area 1000 high and a 20-unit
-			// font give 1000/24 = 41 lines.
-			linesPerPage = height / (int)((1.2)*(printFont.GetHeight(mGraphics)));
+			// Each line takes 1.2 times the font height, measured in the printer's hundredths of an
+			// inch (100 dpi). Example: an area 1000 high and a 20-unit font give 1000/24 = 41 lines.
+			linesPerPage = height / (int)((1.2)*(printFont.GetHeight(100f)));
 
 			numPages = ((LinesTotal - 1) / linesPerPage) + 1;
 			numPages = numPages == 0 ? 1 : numPages;  /* always have at least 1 page */

@@ -259,4 +259,249 @@ public class ProgramTests
 		Assert.False(Global.Sichtbar(jahr, BuchungsTyp.Ausgaben) || Global.Sichtbar(jahr.AddYears(-1).AddDays(-1), BuchungsTyp.Ausgaben));
 		Settings.m_FilterZeit = FilterZeit.Alle;
 	}
+
+	[Fact]
+	public void AccountsAndCategoriesDialogAddsUpdatesAndDeletesAndKeepsWhatIsInUse()
+	{
+		string path = Book.MitStammdaten();
+		Book.Buchen(new DateTime(2019, 3, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "March");
+		FormMain form = Offen(path);
+		bool salaryDeletable = true;
+		Modal.Answer(() => Programm.Menu(form, "menuItemSetupAccount"), f =>
+		{
+			DlgLookup d = (DlgLookup)f;
+			TabControl tabs = Feld.Von<TabControl>(d, "tabControl");
+			Feld.Von<ListView>(d, "listViewEinnahmen").Items[0].Selected = true;
+			salaryDeletable = Feld.Von<Button>(d, "buttonDelete").Enabled;
+
+			tabs.SelectedIndex = 2;
+			Feld.Von<TextBox>(d, "textBoxName").Text = "Savings";
+			Feld.Von<TextBox>(d, "textBoxValue").Text = "250";
+			Feld.Von<Button>(d, "buttonNew").PerformClick();
+			Feld.Von<TextBox>(d, "textBoxName").Text = "Savings account";
+			Feld.Von<Button>(d, "buttonUpdate").PerformClick();
+
+			tabs.SelectedIndex = 1;
+			ListView ausgaben = Feld.Von<ListView>(d, "listViewAusgaben");
+			ausgaben.Items.Cast<ListViewItem>().Single(i => i.Text == "Rent").Selected = true;
+			Feld.Von<Button>(d, "buttonDelete").PerformClick();
+			f.DialogResult = DialogResult.Cancel;
+		});
+		Assert.False(salaryDeletable);
+		Assert.Contains("Savings account", Feld.Von<ComboBox>(form, "comboBoxKonto").Items.Cast<string>());
+		Assert.True(Global.DataLoad(path));
+		Assert.Equal(250.0, Global.GetKonto(Global.GetIdKonto("Savings account")).Start);
+		Assert.Equal(new string[] { "Car / Fuel" }, Global.alAusgaben.Cast<Ausgaben>().Select(a => a.Name).ToArray());
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void FreezingAnAccountFreezesItsEarlierBookings()
+	{
+		string path = Book.MitStammdaten();
+		int frueh = Book.Buchen(new DateTime(2019, 3, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "March");
+		int spaet = Book.Buchen(new DateTime(2019, 9, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "September");
+		FormMain form = Offen(path);
+		Modal.Answer(() => Programm.Menu(form, "menuItemFreeze"), f =>
+		{
+			DlgFreeze d = (DlgFreeze)f;
+			d.comboKonto.SelectedItem = "Bank";
+			d.dateTimeDatum.Value = new DateTime(2019, 6, 30);
+			f.DialogResult = DialogResult.OK;
+		});
+		Assert.True(Global.GetBuchung(frueh).Freezed);
+		Assert.False(Global.GetBuchung(spaet).Freezed);
+		ListViewItem item = form.listViewBuchungen.Items.Cast<ListViewItem>().Single(i => (int)i.Tag == frueh);
+		Assert.NotEqual(Global.GetAktionColor(BuchungsTyp.Einnahmen), item.SubItems[0].BackColor);
+		item.Selected = true;
+		Assert.False(Feld.Von<Button>(Feld.Von<BuchungEingabe>(form, "buchungEingabe1"), "buttonDelete").Enabled);
+		Assert.True(Global.DataLoad(path));
+		Assert.Equal(new DateTime(2019, 6, 30), Global.GetKonto(Global.GetIdKonto("Bank")).Datum.Date);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void OptionsDialogStoresTheConfirmationsZeroAmountsAndColours()
+	{
+		FormMain form = Programm.Start();
+		Modal.Answer(() => Programm.Menu(form, "menuItemOptions"), f =>
+		{
+			DlgOptions d = (DlgOptions)f;
+			d.checkBoxAskNew.Checked = false;
+			d.checkBoxViewZero.Checked = true;
+			Feld.Von<ListBox>(d.colorCombo, "listBoxAppear").SelectedIndex = 1;
+			Feld.Von<ComboBox>(d.colorCombo, "comboColorBack").SelectedItem = System.Drawing.KnownColor.Yellow;
+			Feld.Von<Button>(d, "buttonOK").PerformClick();
+		});
+		Assert.False(Settings.IsTrue(Option.AskNew));
+		Assert.True(Settings.IsTrue(Option.AskDelete));
+		Assert.True(Settings.IsTrue(Option.ViewZero));
+		Assert.Equal(System.Drawing.Color.Yellow.ToArgb(), Global.GetAktionColor(BuchungsTyp.Einnahmen).ToArgb());
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void FilterDialogNarrowsTheBookingListToOneAccount()
+	{
+		string path = Book.MitStammdaten();
+		Book.Buchen(new DateTime(2019, 3, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "March");
+		Book.Buchen(new DateTime(2019, 4, 1), BuchungsTyp.Ausgaben, 30, "Car / Fuel", "Cash", "Petrol");
+		FormMain form = Offen(path);
+		Assert.Equal(2, form.listViewBuchungen.Items.Count);
+		Modal.Answer(() => Programm.Menu(form, "menuItemSelectFilter"), f =>
+		{
+			((BudgetApp.Filter)f).comboKonto.SelectedItem = "Cash";
+			Feld.Von<Button>(f, "buttonOK").PerformClick();
+		});
+		Assert.Equal(Global.GetIdKonto("Cash"), Settings.m_idKontoFilter);
+		Assert.Equal("Cash", Feld.Von<ComboBox>(form, "comboBoxKonto").Text);
+		Assert.Equal("Petrol", Assert.Single(form.listViewBuchungen.Items.Cast<ListViewItem>()).SubItems[5].Text);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void ReportAndStatisticsTabsFillFromTheBook()
+	{
+		string path = Book.MitStammdaten();
+		Book.Buchen(new DateTime(2019, 3, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "March");
+		Book.Buchen(new DateTime(2019, 4, 1), BuchungsTyp.Ausgaben, 30, "Car / Fuel", "Cash", "Petrol");
+		FormMain form = Offen(path);
+		TabControl tabs = Feld.Von<TabControl>(form, "tabControlMain");
+		tabs.SelectedIndex = 1;
+		Assert.Equal(new string[] { "Bank", "Cash" }, form.listViewKonten.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(n => n).ToArray());
+		Feld.Von<ComboBox>(form, "comboBoxReport").SelectedIndex = (int)FilterReport.Jahr;
+		Assert.Equal(DateTime.Now.Year.ToString(), form.listViewKonten.Columns[2].Text);
+		Assert.Equal(5, form.listViewKonten.Items.Count);
+		int spalte2019 = 2 + DateTime.Now.Year - 2019;
+		Assert.Equal(1000.0.ToString("C"), form.listViewKonten.Items.Cast<ListViewItem>().Single(i => i.Text == "Salary").SubItems[spalte2019].Text);
+
+		Feld.Von<ComboBox>(form, "comboBoxFilter").SelectedIndex = (int)FilterZeit.Alle;
+		tabs.SelectedIndex = 2;
+		Assert.Equal(new string[] { "1000", "Salary" }, (string[])Global.pieEinnahmen[0]);
+		Assert.Equal(new string[] { "30", "Car / Fuel" }, (string[])Global.pieAusgaben[0]);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void PageSetupPrintAndPreviewOfEachTab()
+	{
+		string path = Book.MitStammdaten();
+		Book.Buchen(new DateTime(2019, 3, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "March");
+		FormMain form = Offen(path);
+		Assert.Equal(1, Modal.Answer(() => Programm.Menu(form, "menuItem_Seite_einrichten"), f => f.DialogResult = DialogResult.Cancel));
+
+		string pdf = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+		Directory.CreateDirectory(pdf);
+		int seiten = 0;
+		Feld.Von<System.Drawing.Printing.PrintDocument>(form, "printDocument").PrintPage += delegate { seiten++; };
+		TabControl tabs = Feld.Von<TabControl>(form, "tabControlMain");
+		for (int tab = 0; tab < 3; tab++)
+		{
+			tabs.SelectedIndex = tab;
+			int vorher = Directory.GetFiles(pdf).Length;
+			seiten = 0;
+			Assert.Equal(1, Modal.Answer(() => Programm.Menu(form, "menuItem_Drucken"), f => f.DialogResult = DialogResult.OK));
+			Assert.Equal(1, seiten);
+			for (int i = 0; i < 100 && Directory.GetFiles(pdf).Length == vorher; i++)
+				System.Threading.Thread.Sleep(200);
+			Assert.Equal(vorher + 1, Directory.GetFiles(pdf).Length);
+
+			seiten = 0;
+			Assert.Equal(1, Modal.Answer(() => Programm.Menu(form, "menuItem_Seitenansicht"), f =>
+			{
+				Assert.IsType<PrintPreviewDialog>(f);
+				foreach (Control c in Programm.Alle(f))
+					c.Refresh();
+				f.DialogResult = DialogResult.Cancel;
+			}));
+			Assert.True(seiten > 0);
+		}
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void HelpContentsOpensTheHelpFileInTheViewer()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "hilfe" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		string viewer = Path.Combine(dir, "viewer"), aufruf = Path.Combine(dir, "aufruf");
+		File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" > " + aufruf + "\n");
+		System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+		Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+		FormMain form = Programm.Start();
+		Programm.Menu(form, "menuItem4");
+		for (int i = 0; i < 50 && !File.Exists(aufruf); i++)
+			System.Threading.Thread.Sleep(100);
+		System.Threading.Thread.Sleep(200);
+		string datei = File.ReadAllText(aufruf).Trim();
+		Assert.Equal("BudgetApp.html", datei);
+		Assert.Contains("<h1>BudgetApp</h1>", File.ReadAllText(datei));
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void RegistrationWithAWrongCodeLeavesTheProgramUnregistered()
+	{
+		FormMain form = Programm.Start();
+		Assert.True(form.bShow);
+		Assert.Equal(2, Modal.Answer(() => Programm.Menu(form, "menuItemRegister"), f =>
+		{
+			if (f is DlgRegister)
+			{
+				((DlgRegister)f).textBoxName.Text = "Tester";
+				((DlgRegister)f).textBoxCode.Text = "4711";
+			}
+			f.DialogResult = DialogResult.OK;
+		}));
+		string name = null;
+		Modal.Answer(() => Programm.Menu(form, "menuItemAbout"), f => { name = ((DlgAbout)f).label10.Text; f.DialogResult = DialogResult.OK; });
+		Assert.NotEqual("Tester", name);
+		Programm.Beenden(form);
+
+		form = Programm.Start(neu: false);
+		Assert.Equal("Tester", Settings.m_Name);
+		Assert.True(form.bShow);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void GermanCultureGivesTheGermanStrings()
+	{
+		FormMain form = Programm.Start("de-DE");
+		Assert.Equal("Einnahmen", Global.nameEinnahmen);
+		Assert.Equal("Anlegen", Global.X.GetString("Add"));
+		Assert.Equal(new object[] { "Ausgaben", "Einnahmen", "Umbuchung" }, Feld.Von<ComboBox>(Feld.Von<BuchungEingabe>(form, "buchungEingabe1"), "comboAktion").Items.Cast<object>().ToArray());
+		Programm.Beenden(form);
+
+		form = Programm.Start();
+		Assert.Equal("Income", Global.nameEinnahmen);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void ViewStandingOrdersOpensTheirView()
+	{
+		string path = Book.MitStammdaten();
+		FormMain form = Offen(path);
+		Assert.Equal(1, Modal.Answer(() => Programm.Menu(form, "menuItemViewDauer"), f =>
+		{
+			Assert.IsType<DlgDauer>(f);
+			f.Close();
+		}));
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void FileExitAsksForRegistrationAndSavesTheSettings()
+	{
+		FormMain form = Programm.Start();
+		Feld.Von<ComboBox>(form, "comboBoxFilter").SelectedIndex = (int)FilterZeit.VorJahr;
+		Assert.Equal(1, Modal.Answer(() => Programm.Menu(form, "menuItem_Beenden"), f =>
+		{
+			Assert.IsType<DlgRegister>(f);
+			f.DialogResult = DialogResult.OK;
+		}));
+		Assert.True(form.IsDisposed);
+		Assert.Contains("<wert>7</wert>", File.ReadAllText(Programm.Einstellungen));
+	}
 }
