@@ -59,23 +59,4 @@ public class BookStorageTests
 		Assert.Equal(second, Settings.GetMRU(1));
 		Assert.False(Global.DataLoad(first + ".missing"));
 	}
-
-	[Fact]
-	public void ExportedTextImportsIntoAnotherBook()
-	{
-		Book.MitStammdaten();
-		Book.Buchen(new DateTime(2019, 5, 2), BuchungsTyp.Umbuchung, 50, "Bank", "Cash", "Withdrawal");
-		Book.Buchen(new DateTime(2019, 5, 3), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "May");
-		string text = Global.GetText(true);
-
-		Book.Neu();
-		foreach (string line in text.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries))
-			Global.AddDatensatzTabelle(line);
-		Assert.Equal(text, Global.GetText(true));
-		Assert.Equal(2, Global.alBuchung.Count);
-		Assert.Equal(100.0, Global.GetKonto(Global.GetIdKonto("Bank")).Start);
-
-		Assert.Equal(0, Global.AddDatensatzTabelle("Unknown\tName\t1"));
-		Assert.Equal(2, Global.alKonto.Count);
-	}
 }

@@ -56,6 +56,8 @@ public class ProgramTests
 		Assert.Equal("", Settings.m_currentBook);
 		Assert.True(Global.DataLoad(path));
 		form.listViewBuchungen.Columns[5].Width = 321;
+		form.WindowState = FormWindowState.Normal;
+		form.Bounds = new System.Drawing.Rectangle(20, 30, 700, 500);
 		Programm.Beenden(form);
 		Assert.True(File.Exists(Programm.Einstellungen));
 
@@ -64,6 +66,7 @@ public class ProgramTests
 		Assert.Single(Global.alBuchung);
 		Assert.Single(form.listViewBuchungen.Items);
 		Assert.Equal(321, form.listViewBuchungen.Columns[5].Width);
+		Assert.Equal(new System.Drawing.Rectangle(20, 30, 700, 500), form.Bounds);
 		Assert.Contains(Global.BookName, form.Text);
 		Programm.Beenden(form);
 	}
@@ -110,6 +113,32 @@ public class ProgramTests
 
 		Programm.Menu(form, "menuItem_MRU1");
 		Assert.Equal(erstes, Settings.m_currentBook);
+		Assert.Equal(2, Global.alKonto.Count);
+		Programm.Beenden(form);
+	}
+
+	[Fact]
+	public void ExportedTextImportsIntoAnotherBook()
+	{
+		string erstes = Book.MitStammdaten();
+		Book.Buchen(new DateTime(2019, 5, 3), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "May");
+		Book.Buchen(new DateTime(2019, 5, 2), BuchungsTyp.Umbuchung, 50, "Bank", "Cash", "Withdrawal");
+		string zweites = Book.Neu();
+		string text = Path.Combine(Path.GetTempPath(), "export" + Guid.NewGuid().ToString("N") + ".txt");
+		FormMain form = Offen(erstes);
+		Modal.Answer(() => Programm.Menu(form, "menuItem_Export"), f => Programm.Datei(f, text));
+		string export = File.ReadAllText(text);
+		Assert.StartsWith("Account\tBank\t100\r\n", export);
+		Assert.Contains("Booking\t" + new DateTime(2019, 5, 2).ToShortDateString() + "\tTransfer\t50.00\tBank\tCash\tWithdrawal\r\nBooking", export);
+
+		Modal.Answer(() => Programm.Menu(form, "menuItemOpen"), f => Programm.Datei(f, zweites));
+		Modal.Answer(() => Programm.Menu(form, "menuItem_Import"), f => Programm.Datei(f, text));
+		Assert.Equal(export, Global.GetText(true));
+		Assert.Equal(2, form.listViewBuchungen.Items.Count);
+		Assert.True(Global.DataLoad(zweites));
+		Assert.Equal(export, Global.GetText(true));
+		// A line for an unknown table adds nothing.
+		Assert.Equal(0, Global.AddDatensatzTabelle("Unknown\tName\t1"));
 		Assert.Equal(2, Global.alKonto.Count);
 		Programm.Beenden(form);
 	}
