@@ -2784,7 +2784,7 @@ namespace BudgetApp {
 				System.Windows.Forms.IDataObject ido=System.Windows.Forms.Clipboard.GetDataObject();
 				// Paste is offered only on the booking tab and only when the clipboard holds text.
 				// The statistics tab disables all three clipboard entries.
-				menuItemPaste.Enabled = ido.GetDataPresent(DataFormats.Text);
+				menuItemPaste.Enabled = ido != null && ido.GetDataPresent(DataFormats.Text);
 				menuItemSelectAll.Enabled = true;
 			}
 			else if(View() == Ansicht.Report)

@@ -38,6 +38,19 @@ public class ProgramTests
 		f.DialogResult = f is DlgAsk ? DialogResult.OK : DialogResult.Yes;
 	}
 
+	/// <summary>
+	/// Opens the Edit menu, as a click on it does, and clicks one of its entries, which must be
+	/// enabled.
+	/// </summary>
+	static void Bearbeiten(FormMain form, string eintrag)
+	{
+		typeof(MenuItem).GetMethod("OnPopup",
+			System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.Invoke(Feld.Von<MenuItem>(form, "menuItemEdit"), new object[] { EventArgs.Empty });
+		Assert.True(Feld.Von<MenuItem>(form, eintrag).Enabled);
+		Programm.Menu(form, eintrag);
+	}
+
 	static string[] Zeile(ListViewItem item)
 	{
 		return item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text).ToArray();
@@ -188,19 +201,20 @@ public class ProgramTests
 		neu.Betrag = 1200;
 		neu.Name = "March, more";
 		Assert.True(Global.UpdateDatensatz(neu));
+		Clipboard.Clear();
 
-		Programm.Menu(form, "menuItemUndo");
+		Bearbeiten(form, "menuItemUndo");
 		Assert.True(Global.DataLoad(path));
 		Assert.Equal(1000.0, Global.GetBuchung(id).Betrag);
 		Assert.Equal("March", Global.GetBuchung(id).Name);
-		Programm.Menu(form, "menuItemRedo");
+		Bearbeiten(form, "menuItemRedo");
 		Assert.Equal(1200.0, Global.GetBuchung(id).Betrag);
 		Assert.Equal("March, more", Global.GetBuchung(id).Name);
 
-		Programm.Menu(form, "menuItemUndo");
-		Programm.Menu(form, "menuItemUndo");
+		Bearbeiten(form, "menuItemUndo");
+		Bearbeiten(form, "menuItemUndo");
 		Assert.Empty(Global.alBuchung);
-		Programm.Menu(form, "menuItemRedo");
+		Bearbeiten(form, "menuItemRedo");
 		Assert.Equal("March", ((Buchung)Assert.Single(Global.alBuchung)).Name);
 		Programm.Beenden(form);
 	}
@@ -212,20 +226,22 @@ public class ProgramTests
 		Book.Buchen(new DateTime(2019, 3, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "March");
 		Book.Buchen(new DateTime(2019, 4, 1), BuchungsTyp.Einnahmen, 1000, "Salary", "Bank", "April");
 		FormMain form = Offen(path);
+		Clipboard.Clear();
 		form.listViewBuchungen.Items[0].Selected = true;
-		Programm.Menu(form, "menuItemCopy");
+		Bearbeiten(form, "menuItemCopy");
+		Assert.False(Feld.Von<MenuItem>(form, "menuItemPaste").Enabled);
 		string kopie = Clipboard.GetText();
 		Assert.Equal(Global.GetBuchung((int)form.listViewBuchungen.Items[0].Tag).ToString() + "\r\n", kopie);
 
 		// Rows that exist are skipped: nothing to paste.
-		Assert.Equal(1, Modal.Answer(() => Programm.Menu(form, "menuItemPaste"), f => f.DialogResult = DialogResult.OK));
+		Assert.Equal(1, Modal.Answer(() => Bearbeiten(form, "menuItemPaste"), f => f.DialogResult = DialogResult.OK));
 		Assert.Equal(2, Global.alBuchung.Count);
 		Clipboard.SetText(kopie + kopie.Replace("March", "May").Replace("April", "May").Replace("/01/", "/02/"));
-		Assert.Equal(1, Modal.Answer(() => Programm.Menu(form, "menuItemPaste"), Ja));
+		Assert.Equal(1, Modal.Answer(() => Bearbeiten(form, "menuItemPaste"), Ja));
 		Assert.Equal(3, Global.alBuchung.Count);
 		Assert.Equal(3, form.listViewBuchungen.Items.Count);
 
-		Programm.Menu(form, "menuItemSelectAll");
+		Bearbeiten(form, "menuItemSelectAll");
 		Assert.Equal(3, Clipboard.GetText().Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).Length);
 		Programm.Beenden(form);
 	}
