@@ -2,10 +2,12 @@
 // machine cannot have. It holds only the members that BudgetApp calls and does their work on
 // the SQLite file that the connection string's Data Source names, through Debian's
 // Mono.Data.Sqlite. Values come back typed as Jet hands them to BudgetApp: INT as int, DOUBLE
-// as double, DATETIME as DateTime, text as string, NULL as DBNull; amounts and dates that the
-// SQL wrote as text in the current culture are read in that culture.
+// as double, DATETIME as DateTime, text as string, NULL as DBNull. As Jet does, amounts and
+// dates that the SQL writes as text are converted in the culture of the write and kept as values,
+// so a book reads the same under any culture.
 using System.Collections;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -107,7 +109,48 @@ namespace System.Data.OleDb
 
 		public int ExecuteNonQuery()
 		{
-			return Create().ExecuteNonQuery();
+			int rows = Create().ExecuteNonQuery();
+			Match m = Regex.Match(sql, @"^\s*(INSERT\s+INTO|UPDATE)\s+(\w+)", RegexOptions.IgnoreCase);
+			if (m.Success)
+				ConvertText(m.Groups[2].Value);
+			return rows;
+		}
+
+		/// <summary>
+		/// Converts the text that a write left in the table's DOUBLE and DATETIME columns in the
+		/// current culture: an amount becomes a number, a date the ISO text that SQLite keeps
+		/// dates in. Text that SQLite already reads as a date (ISO) stays, and text such as
+		/// '12.5' SQLite itself already stored as a number.
+		/// </summary>
+		private void ConvertText(string table)
+		{
+			ArrayList columns = new ArrayList();
+			using (SqliteDataReader info = new SqliteCommand("PRAGMA table_info(" + table + ")", connection.sqlite).ExecuteReader())
+				while (info.Read())
+					if ((string)info["type"] == "DOUBLE" || (string)info["type"] == "DATETIME")
+						columns.Add(new string[] { (string)info["name"], (string)info["type"] });
+			foreach (string[] column in columns)
+			{
+				ArrayList rowids = new ArrayList();
+				ArrayList values = new ArrayList();
+				using (SqliteDataReader reader = new SqliteCommand("SELECT rowid, " + column[0] + " FROM " + table
+					+ " WHERE typeof(" + column[0] + ") = 'text' AND datetime(" + column[0] + ") IS NULL", connection.sqlite).ExecuteReader())
+					while (reader.Read())
+					{
+						rowids.Add(reader.GetInt64(0));
+						if (column[1] == "DOUBLE")
+							values.Add(double.Parse(reader.GetString(1), CultureInfo.CurrentCulture));
+						else
+							values.Add(DateTime.Parse(reader.GetString(1), CultureInfo.CurrentCulture).ToString("yyyy-MM-dd HH:mm:ss"));
+					}
+				for (int i = 0; i < rowids.Count; i++)
+				{
+					SqliteCommand update = new SqliteCommand("UPDATE " + table + " SET " + column[0] + " = ? WHERE rowid = ?", connection.sqlite);
+					update.Parameters.Add(new SqliteParameter(DbType.Object, values[i]));
+					update.Parameters.Add(new SqliteParameter(DbType.Object, rowids[i]));
+					update.ExecuteNonQuery();
+				}
+			}
 		}
 
 		public OleDbDataReader ExecuteReader()
@@ -144,20 +187,9 @@ namespace System.Data.OleDb
 					return DBNull.Value;
 				string typ = reader.GetDataTypeName(i).ToUpperInvariant();
 				if (typ == "DATETIME")
-					return DateTime.Parse(reader.GetString(i), CultureInfo.CurrentCulture);
+					return DateTime.Parse(reader.GetString(i), CultureInfo.InvariantCulture);
 				if (typ == "DOUBLE")
-				{
-					// Text that the SQL wrote in the current culture, such as '12,5', is read in
-					// that culture; a stored number comes back as it is.
-					try
-					{
-						return double.Parse(reader.GetString(i), CultureInfo.CurrentCulture);
-					}
-					catch (InvalidCastException)
-					{
-						return Convert.ToDouble(reader.GetValue(i));
-					}
-				}
+					return Convert.ToDouble(reader.GetValue(i));
 				if (typ == "INT")
 					return Convert.ToInt32(reader.GetValue(i));
 				return reader.GetValue(i);

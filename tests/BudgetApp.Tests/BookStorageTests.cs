@@ -2,6 +2,8 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using BudgetApp;
 using Xunit;
 
@@ -31,17 +33,35 @@ public class BookStorageTests
 		Assert.Equal("Fuel", car.Detail);
 	}
 
+	/// <summary>
+	/// The SQL writes amounts and dates as text in the current culture; the book keeps the values,
+	/// so it opens with the same ones under another culture, without a message.
+	/// </summary>
 	[Fact]
-	public void AmountsAndDatesWrittenAsTextReadBackInTheCulture()
+	public void ABookWrittenUnderOneCultureOpensWithTheSameValuesUnderAnother()
 	{
-		string path = Book.MitStammdaten("de-DE");
-		int id = Book.Buchen(new DateTime(2019, 12, 31), BuchungsTyp.Einnahmen, 1234.56, "Salary", "Bank", "Lohn");
-		Assert.True(id > 0);
-		Assert.True(Global.DataLoad(path));
-		Buchung back = Global.GetBuchung(id);
-		Assert.Equal(1234.56, back.Betrag);
-		Assert.Equal(new DateTime(2019, 12, 31), back.Datum.Date);
-		Assert.Equal(BuchungsTyp.Einnahmen, back.Typ);
+		foreach (string[] kulturen in new string[][] { new string[] { "en-US", "de-DE" }, new string[] { "de-DE", "en-US" } })
+		{
+			string path = Book.MitStammdaten(kulturen[0]);
+			int konto = Global.AddDatensatz("Savings\t" + 12.30.ToString(), Tabelle.Konto);
+			int id = Book.Buchen(new DateTime(2020, 12, 13), BuchungsTyp.Ausgaben, 12.30, "Car / Fuel", "Bank", "Petrol");
+			Buchung b = Global.GetBuchung(id);
+			b.Betrag = 1234.56;
+			b.Datum = new DateTime(2020, 1, 31);
+			Assert.True(Global.UpdateDatensatz(b));
+			Book.Buchen(new DateTime(2019, 12, 31), BuchungsTyp.Einnahmen, 0.5, "Salary", "Bank", "Interest");
+
+			Thread.CurrentThread.CurrentCulture = new CultureInfo(kulturen[1]);
+			bool geladen = false;
+			Assert.Equal(0, Modal.Answer(() => geladen = Global.DataLoad(path), f => f.DialogResult = DialogResult.OK));
+			Assert.True(geladen);
+			Assert.Equal(new DateTime(2020, 1, 31), Global.GetBuchung(id).Datum);
+			Assert.Equal(1234.56, Global.GetBuchung(id).Betrag);
+			Buchung zins = Global.alBuchung.Cast<Buchung>().Single(x => x.Name == "Interest");
+			Assert.Equal(new DateTime(2019, 12, 31), zins.Datum);
+			Assert.Equal(0.5, zins.Betrag);
+			Assert.Equal(12.30, Global.GetKonto(konto).Start);
+		}
 	}
 
 	[Fact]
