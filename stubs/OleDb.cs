@@ -131,25 +131,21 @@ namespace System.Data.OleDb
 						columns.Add(new string[] { (string)info["name"], (string)info["type"] });
 			foreach (string[] column in columns)
 			{
-				ArrayList rowids = new ArrayList();
-				ArrayList values = new ArrayList();
+				ArrayList updates = new ArrayList();
 				using (SqliteDataReader reader = new SqliteCommand("SELECT rowid, " + column[0] + " FROM " + table
 					+ " WHERE typeof(" + column[0] + ") = 'text' AND datetime(" + column[0] + ") IS NULL", connection.sqlite).ExecuteReader())
 					while (reader.Read())
 					{
-						rowids.Add(reader.GetInt64(0));
+						OleDbCommand update = new OleDbCommand("UPDATE " + table + " SET " + column[0] + " = ? WHERE rowid = ?", connection);
 						if (column[1] == "DOUBLE")
-							values.Add(double.Parse(reader.GetString(1), CultureInfo.CurrentCulture));
+							update.Parameters.AddWithValue(column[0], double.Parse(reader.GetString(1), CultureInfo.CurrentCulture));
 						else
-							values.Add(DateTime.Parse(reader.GetString(1), CultureInfo.CurrentCulture).ToString("yyyy-MM-dd HH:mm:ss"));
+							update.Parameters.AddWithValue(column[0], DateTime.Parse(reader.GetString(1), CultureInfo.CurrentCulture).ToString("yyyy-MM-dd HH:mm:ss"));
+						update.Parameters.AddWithValue("rowid", reader.GetInt64(0));
+						updates.Add(update);
 					}
-				for (int i = 0; i < rowids.Count; i++)
-				{
-					SqliteCommand update = new SqliteCommand("UPDATE " + table + " SET " + column[0] + " = ? WHERE rowid = ?", connection.sqlite);
-					update.Parameters.Add(new SqliteParameter(DbType.Object, values[i]));
-					update.Parameters.Add(new SqliteParameter(DbType.Object, rowids[i]));
-					update.ExecuteNonQuery();
-				}
+				foreach (OleDbCommand update in updates)
+					update.Create().ExecuteNonQuery();
 			}
 		}
 
