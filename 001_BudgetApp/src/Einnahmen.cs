@@ -107,10 +107,6 @@ namespace BudgetApp
 		}
 
 		/// <summary>
-		/// Doubles single quotes for an SQL string literal, e.g. O'Neil becomes O''Neil, and null
-		/// becomes "".
-		/// </summary>
-		/// <summary>
 		/// Adds one posting to month slot index (0 is December of the current year, growing into
 		/// the past), to its quarter index/3 and year index/12, and to Betrag, and counts it in
 		/// usage.
@@ -124,6 +120,10 @@ namespace BudgetApp
 			jahresbetrag[index / 12] += x;
 		}
 
+		/// <summary>
+		/// Doubles single quotes for an SQL string literal, e.g. O'Neil becomes O''Neil, and null
+		/// becomes "".
+		/// </summary>
 		private static string Quote(string text)
 		{
 			return text == null ? "" : text.Replace("'", "''");

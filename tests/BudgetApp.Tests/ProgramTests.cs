@@ -316,6 +316,7 @@ public class ProgramTests
 		{
 			DlgLookup d = (DlgLookup)f;
 			TabControl tabs = Feld.Von<TabControl>(d, "tabControl");
+			Assert.False(Feld.Von<Button>(d, "buttonNew").Enabled || Feld.Von<TextBox>(d, "textBoxValue").Visible);
 			Feld.Von<ListView>(d, "listViewEinnahmen").Items[0].Selected = true;
 			salaryDeletable = Feld.Von<Button>(d, "buttonDelete").Enabled;
 
@@ -333,6 +334,13 @@ public class ProgramTests
 			f.DialogResult = DialogResult.Cancel;
 		});
 		Assert.False(salaryDeletable);
+		bool valueShown = false;
+		Modal.Answer(() => Feld.Von<Button>(Feld.Von<BuchungEingabe>(form, "buchungEingabe1"), "buttonLookup2").PerformClick(), f =>
+		{
+			valueShown = Feld.Von<TextBox>(f, "textBoxValue").Visible && Feld.Von<Label>(f, "labelValue").Visible;
+			f.DialogResult = DialogResult.Cancel;
+		});
+		Assert.True(valueShown);
 		Assert.Contains("Savings account", Feld.Von<ComboBox>(form, "comboBoxKonto").Items.Cast<string>());
 		Assert.True(Global.DataLoad(path));
 		Assert.Equal(250.0, Global.GetKonto(Global.GetIdKonto("Savings account")).Start);
@@ -487,7 +495,8 @@ public class ProgramTests
 	[Fact]
 	public void RegistrationWithAWrongCodeLeavesTheProgramUnregistered()
 	{
-		FormMain form = Programm.Start();
+		Programm.Beenden(Offen(Book.MitStammdaten()));
+		FormMain form = Programm.Start(neu: false);
 		Assert.True(form.bShow);
 		Assert.Equal(2, Modal.Answer(() => Programm.Menu(form, "menuItemRegister"), f =>
 		{
@@ -498,9 +507,15 @@ public class ProgramTests
 			}
 			f.DialogResult = DialogResult.OK;
 		}));
-		string name = null;
-		Modal.Answer(() => Programm.Menu(form, "menuItemAbout"), f => { name = ((DlgAbout)f).label10.Text; f.DialogResult = DialogResult.OK; });
+		string name = null, product = null;
+		Modal.Answer(() => Programm.Menu(form, "menuItemAbout"), f =>
+		{
+			name = ((DlgAbout)f).label10.Text;
+			product = Feld.Von<Label>(f, "labelProduct").Text;
+			f.DialogResult = DialogResult.OK;
+		});
 		Assert.NotEqual("Tester", name);
+		Assert.Equal("BudgetApp\nVersion: 1.0.0", product);
 		Programm.Beenden(form);
 
 		form = Programm.Start(neu: false);
@@ -539,7 +554,8 @@ public class ProgramTests
 	[Fact]
 	public void FileExitAsksForRegistrationAndSavesTheSettings()
 	{
-		FormMain form = Programm.Start();
+		Programm.Beenden(Offen(Book.MitStammdaten()));
+		FormMain form = Programm.Start(neu: false);
 		Feld.Von<ComboBox>(form, "comboBoxFilter").SelectedIndex = (int)FilterZeit.VorJahr;
 		Assert.Equal(1, Modal.Answer(() => Programm.Menu(form, "menuItem_Beenden"), f =>
 		{

@@ -23,8 +23,9 @@ static class Programm
 			File.Copy(Path.Combine(Book.Bin, datei), Path.Combine(Application.StartupPath, datei), true);
 		if (neu)
 			File.Delete(Einstellungen);
-		// What a new process would start with: no colours read yet, no listeners, a new start dialog.
+		// What a new process would start with: no colours read yet, no book read, no listeners, a new start dialog.
 		Settings.alColorItem.Clear();
+		Global.IdKonto = 0;
 		Global.notifyLookupChange = new LookupEventWrapper();
 		typeof(FormMain).GetField("dlgStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DialogStart());
 		FormMain form = new FormMain();
