@@ -308,9 +308,11 @@ namespace DraleTor
 				{
 				Pen penLine = new Pen((Color)alColor[k], 2);
 				g.DrawString(name, font, penLine.Brush, xi, yi);
+				penLine.Dispose();
 				yi += xFont.Height * 1.2f;
 				k ++;
 				}
+			font.Dispose();
 			}
 
 		private void DrawLines(Graphics g)
@@ -333,20 +335,21 @@ namespace DraleTor
 					g.DrawLine(penLine, xMonati, yi, xMonati - xKdoo, yj);
 					xMonati -= xKdoo;
 					}
+				penLine.Dispose();
 				}
 			}
 
 		private void DrawBalken(Graphics g)
 			{
 			int nValues = alValues.Count;
-			// The bar width is a fifth of a month, so more than eight series would not fit in one
-			// month cell.
+			// The bars of a month stand between margins of a fifth of the month, staggered by a
+			// fifth of the month in all, so more than eight series would no longer be told apart.
 			if (nValues <= 0 || nValues > 8)
 				return;
 
 			// zeichne Balken sehr roh
 			float xMonat = (p1.X - p0.X) / nMonate;			// Monatsbreite
-			float xVersatz = 0.2f * xMonat * (nValues - 1);	// Balkenbreite ist 1/5 des Monats, max Starkbreite 
+			float xVersatz = (nValues > 1) ? 0.2f * xMonat / (nValues - 1) : 0f;	// Versatz je Reihe, zusammen 1/5 des Monats
 			float xBalken  = 0.2f * xMonat;				// Balkenbreite ist 1/5 des Monats, max Starkbreite 
 			int n = alValues.Count;
 			for (int i = 0 ; i < alValues.Count ; i ++)
@@ -356,7 +359,7 @@ namespace DraleTor
 				float xMonat0 = p1.X - xMonat / 2;
 				float xMonati = xMonat0;
 				float xi = p1.X - xMonat + xBalken + i * xVersatz;
-				float xj = p1.X - xBalken - xVersatz + i * xVersatz;
+				float xj = p1.X - xBalken - xVersatz * (nValues - 1) + i * xVersatz;
 				for (int m = 0 ; m < values.Length ; m++)
 					{
 					// Welche Farben	soll nur 1 Farbe verwendet werden ?
@@ -368,6 +371,7 @@ namespace DraleTor
 					if (values[m] < 0.0)		// ist ein Balken in den Minusbreich
 						{
 						// soll anderer Balken verwendet werden 
+						brushDraw.Dispose();
 						brushDraw = new SolidBrush((Color)alColorNeg[i]);
 						float h = yi;			// vertausche die Y-Koordinaten
 						yi = ynull;	
@@ -375,11 +379,13 @@ namespace DraleTor
 						}
 					RectangleF rectangle = new RectangleF(xi, yi, xj - xi, ynull - yi);
 					g.FillRectangle(brushDraw, rectangle);
+					brushDraw.Dispose();
 					g.DrawRectangle(penLine, xi, yi, xj - xi, ynull - yi);
 					xMonati -= xMonat;
 					xi -= xMonat;
 					xj -= xMonat;
 					}
+				penLine.Dispose();
 				}
 			}
 

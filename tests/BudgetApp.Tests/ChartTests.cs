@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using BudgetApp;
 using DraleTor;
 using Xunit;
@@ -76,5 +77,15 @@ public class ChartTests
 		Bitmap pie = Draw(Book.Form.pieChart1.Draw, 400, 400);
 		int rent = Pixel(pie, Color.Red), car = Pixel(pie, Color.MistyRose);
 		Assert.InRange(rent / (double)car, 1.35, 1.65);
+
+		// Four series, of the eight that may be added, each keep a bar of their own in every month.
+		monatChart vier = new monatChart();
+		vier.SetDimension(12, 24300, 0, 0);
+		Color[] farben = { Color.Green, Color.Red, Color.Orange, Color.Purple };
+		foreach (Color farbe in farben)
+			vier.Add(Enumerable.Repeat(100.0, 12).ToArray(), farbe.Name, farbe, farbe);
+		Bitmap balken = Draw(vier.Draw, 4000, 400);
+		foreach (Color farbe in farben)
+			Assert.True(Balken(balken, farbe).Count(n => n > 20) > 12 * 10, farbe.Name);
 	}
 }
