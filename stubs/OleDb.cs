@@ -109,7 +109,9 @@ namespace System.Data.OleDb
 
 		public int ExecuteNonQuery()
 		{
-			int rows = Create().ExecuteNonQuery();
+			int rows;
+			using (SqliteCommand cmd = Create())
+				rows = cmd.ExecuteNonQuery();
 			Match m = Regex.Match(sql, @"^\s*(INSERT\s+INTO|UPDATE)\s+(\w+)", RegexOptions.IgnoreCase);
 			if (m.Success)
 				ConvertText(m.Groups[2].Value);
@@ -125,15 +127,17 @@ namespace System.Data.OleDb
 		private void ConvertText(string table)
 		{
 			ArrayList columns = new ArrayList();
-			using (SqliteDataReader info = new SqliteCommand("PRAGMA table_info(" + table + ")", connection.sqlite).ExecuteReader())
+			using (SqliteCommand pragma = new SqliteCommand("PRAGMA table_info(" + table + ")", connection.sqlite))
+			using (SqliteDataReader info = pragma.ExecuteReader())
 				while (info.Read())
 					if ((string)info["type"] == "DOUBLE" || (string)info["type"] == "DATETIME")
 						columns.Add(new string[] { (string)info["name"], (string)info["type"] });
 			foreach (string[] column in columns)
 			{
 				ArrayList updates = new ArrayList();
-				using (SqliteDataReader reader = new SqliteCommand("SELECT rowid, " + column[0] + " FROM " + table
-					+ " WHERE typeof(" + column[0] + ") = 'text' AND datetime(" + column[0] + ") IS NULL", connection.sqlite).ExecuteReader())
+				using (SqliteCommand select = new SqliteCommand("SELECT rowid, " + column[0] + " FROM " + table
+					+ " WHERE typeof(" + column[0] + ") = 'text' AND datetime(" + column[0] + ") IS NULL", connection.sqlite))
+				using (SqliteDataReader reader = select.ExecuteReader())
 					while (reader.Read())
 					{
 						OleDbCommand update = new OleDbCommand("UPDATE " + table + " SET " + column[0] + " = ? WHERE rowid = ?", connection);
@@ -145,23 +149,26 @@ namespace System.Data.OleDb
 						updates.Add(update);
 					}
 				foreach (OleDbCommand update in updates)
-					update.Create().ExecuteNonQuery();
+					using (SqliteCommand cmd = update.Create())
+						cmd.ExecuteNonQuery();
 			}
 		}
 
 		public OleDbDataReader ExecuteReader()
 		{
-			return new OleDbDataReader(Create().ExecuteReader());
+			return new OleDbDataReader(Create());
 		}
 	}
 
 	public class OleDbDataReader
 	{
+		private SqliteCommand command;
 		private SqliteDataReader reader;
 
-		internal OleDbDataReader(SqliteDataReader reader)
+		internal OleDbDataReader(SqliteCommand command)
 		{
-			this.reader = reader;
+			this.command = command;
+			reader = command.ExecuteReader();
 		}
 
 		public bool Read()
@@ -169,9 +176,13 @@ namespace System.Data.OleDb
 			return reader.Read();
 		}
 
+		/// <summary>
+		/// Also ends the command, so that closing the connection closes the book file.
+		/// </summary>
 		public void Close()
 		{
 			reader.Close();
+			command.Dispose();
 		}
 
 		public object this[string name]

@@ -43,7 +43,7 @@ namespace BudgetApp
             id = Global.GetUniqueId(Tabelle.Buchung);
         }
         /// <summary>
-        /// Valid means parsed without error, a positive id, a year from 1980 to 2020, a name of 1
+        /// Valid means parsed without error, a positive id, a year from 1980 to 2100, a name of 1
         /// to 100 characters, a type value from 1 to 3, and both accounts resolving to a non-empty
         /// name.
         /// </summary>
@@ -53,7 +53,7 @@ namespace BudgetApp
                 return false;
             if (id < 1)
                 return false;
-            if (datum.Year  < 1980 || datum.Year  > 2020)
+            if (datum.Year  < 1980 || datum.Year  > 2100)
                 return false;
             if (name.Length < 1 || name.Length > 100)
                 return false;

@@ -750,12 +750,12 @@ namespace BudgetApp
 
 			// UpdateRecord joins the fields with tabs, so a tab or line break typed into the note
 			// or amount would move the fields.
-			if(textBoxName.Text.LastIndexOfAny(CVALIDT) > 0)
+			if(textBoxName.Text.LastIndexOfAny(CVALIDT) >= 0)
 			{
 				MessageBox.Show(Global.X.GetString("InvalidBemerkung"), Application.ProductName);
 				return false;
 			}
-			if(textBoxBetrag.Text.LastIndexOfAny(CVALIDT) > 0)
+			if(textBoxBetrag.Text.LastIndexOfAny(CVALIDT) >= 0)
 			{
 				MessageBox.Show(Global.X.GetString("InvalidBetrag"), Application.ProductName);
 				return false;

@@ -25,7 +25,7 @@ namespace BudgetApp
 		/// <summary>
 		/// Valid means parsed without error, a positive id, a name of 1 to 100 characters, a type
 		/// value from 1 to 3, and both accounts resolving to a non-empty name. Unlike a booking,
-		/// the start date is not limited to past years.
+		/// the start date's year is not limited.
 		/// </summary>
 		public new bool Okay()
 		{

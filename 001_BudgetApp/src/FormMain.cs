@@ -2406,11 +2406,12 @@ namespace BudgetApp {
 
 				foreach (ListViewItem item in this.listViewKonten.Items)
 				{
-					string ss = item.Text + "\t";
+					string ss = "";
 					for(int i=0;i<item.SubItems.Count;i++)
 					{
 						string s3 = item.SubItems[i].Text;
-						ss= ss + s3	+ "\t";
+						ss= ss + s3;
+						if(i<item.SubItems.Count-1){ss = ss +"\t";}
 					}
 					ss = ss + "\r\n";
 					s +=ss;
@@ -2579,6 +2580,9 @@ namespace BudgetApp {
 			{
 				myG.DrawString(Global.X.GetString("Report"), drawFont, System.Drawing.Brushes.Black, 490, 10, drawFormat);
 			}
+			brush.Dispose();
+			drawFont.Dispose();
+			drawFormat.Dispose();
 		}
 
 		private void tabControlMain_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -2623,10 +2627,10 @@ namespace BudgetApp {
 			{
 				int n = this.comboBoxFilter.Items.Count;
 				if(n==11){
-					// A selection past index 8 would point into the removed entries, so it is
-					// moved to 0 first. Removal runs from the end so that indices 10, 9 and 8 stay
-					// valid.
-					if(this.comboBoxFilter.SelectedIndex > 8){this.comboBoxFilter.SelectedIndex = 0;}
+					// A selection at index 8 or past it would point into the removed entries, so it
+					// is moved to 0 first. Removal runs from the end so that indices 10, 9 and 8
+					// stay valid.
+					if(this.comboBoxFilter.SelectedIndex >= 8){this.comboBoxFilter.SelectedIndex = 0;}
 					this.comboBoxFilter.Items.RemoveAt(10);
 					this.comboBoxFilter.Items.RemoveAt(9);
 					this.comboBoxFilter.Items.RemoveAt(8);

@@ -735,7 +735,7 @@ namespace BudgetApp
 			list.Items.Clear();
 			if(alSelektion.Count > 0)
 			{
-				ListViewItem item;
+				ListViewItem item, selected = null;
 				ListViewItem[] items = new ListViewItem[alSelektion.Count];
 				for(int i=0;i<alSelektion.Count;i++) 
 				{ 
@@ -760,12 +760,15 @@ namespace BudgetApp
 					if(buchung.Id == selectBuchungsId)
 					{
 						item.Selected=true;
-						item.EnsureVisible();
+						selected = item;
 					}
 
 
 				}
 				list.Items.AddRange(items);
+				// Only an item in the list can be scrolled into view.
+				if(selected != null)
+					selected.EnsureVisible();
 			}
 			list.EndUpdate();
 			mama.statusBarRecords.Text=string.Format("({0}/{1})",alSelektion.Count,alBuchung.Count);
@@ -1047,6 +1050,11 @@ namespace BudgetApp
 				string error = ex.Message+"\n"+sCmd;
 				MessageBox.Show(error);
 			}
+			finally 
+			{
+				if(cmd.Connection != null)         
+					cmd.Connection.Close ();
+			}
 			return(affectedRows > 0);
 		}
 
@@ -1098,13 +1106,14 @@ namespace BudgetApp
 				try
 				{ 
 					myFile = openFileDialog1.FileName;
-					StreamReader sr = File.OpenText(myFile);
-					string line;
-					while ((line=sr.ReadLine())!=null) 
+					using(StreamReader sr = File.OpenText(myFile))
 					{
-						Global.AddDatensatzTabelle(line);
+						string line;
+						while ((line=sr.ReadLine())!=null) 
+						{
+							Global.AddDatensatzTabelle(line);
+						}
 					}
-					sr.Close();
 				}
 				catch(Exception ex) 
 				{
@@ -1604,6 +1613,7 @@ namespace BudgetApp
 			{
 				if(dlg.checkBox.CheckState ==CheckState.Checked)
 					Settings.SetTrue(option,false);
+				dlg.Dispose();
 				return true;
 			}
 			dlg.Dispose();
@@ -1770,6 +1780,7 @@ namespace BudgetApp
 					drawFormat.Alignment = StringAlignment.Near;
 				Font font = new System.Drawing.Font(Settings.m_FontNamePrint,Settings.m_FontSizePrint,FontStyle.Bold);
 				graphics.DrawString(name,font,Brushes.Blue,rect,drawFormat);
+				font.Dispose();
 			}
 
 			top+=lineHeight;
@@ -1793,6 +1804,7 @@ namespace BudgetApp
 						drawFormat.Alignment = StringAlignment.Near;
 					graphics.DrawString(name,printFont,brush,rect,drawFormat);
 				}
+				brush.Dispose();
 				top += lineHeight;
 			}
 			

@@ -1006,12 +1006,13 @@ namespace BudgetApp
 
 				// Shortening needs a folder separator past position 10. For an 80-character path
 				// with the last backslash at 50, j is 30, and 27 leading characters plus "..."
-				// plus the 30-character tail give exactly 60.
+				// plus the 30-character tail give exactly 60. A tail longer than 57 characters
+				// keeps no leading characters.
 				if ( z > 10 )  // jetzt kann gekuerzt werden
 				{
 					int j = tmp.Length - z;
 
-					string s1 = tmp.Substring(0, maxLen - 3 - j);
+					string s1 = tmp.Substring(0, Math.Max(0, maxLen - 3 - j));
 					s1 = s1 + "..." + tmp.Substring(z);
 
 					tmp = s1;

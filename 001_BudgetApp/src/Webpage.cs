@@ -40,9 +40,7 @@ namespace BudgetApp
                 // empty page.
                 res = (HttpWebResponse)webrequest.GetResponse();
                 // Read the response from the server
-                StreamReader reader = new StreamReader(res.GetResponseStream(), Encoding.ASCII);
-                // Decoding as ASCII turns every byte above 127 into '?', so umlauts and other
-                // non-ASCII characters in the page do not survive.
+                StreamReader reader = new StreamReader(res.GetResponseStream(), Encoding.UTF8);
                 string html = reader.ReadToEnd();
                 reader.Close();
 
@@ -52,8 +50,13 @@ namespace BudgetApp
             {
                 Console.WriteLine("--> Fehler: " + Exception1.Message);
             }
-            // Reached only after the catch; the response object is not closed on this path or the
-            // success path.
+            finally
+            {
+                // Closing the response also closes its stream, on success and on failure.
+                if (res != null)
+                    res.Close();
+            }
+            // Reached only after the catch.
             return string.Empty;
         }
         #endregion

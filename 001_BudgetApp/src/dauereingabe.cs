@@ -613,13 +613,13 @@ namespace BudgetApp
 				return false;
 			}
 
-			if (textBoxName.Text.LastIndexOfAny(sep) > 0)
+			if (textBoxName.Text.LastIndexOfAny(sep) >= 0)
 			{
 				MessageBox.Show(ResourceString.InvalidBemerkung, Application.ProductName);
 				return false;
 			}
 
-			if (textBoxBetrag.Text.LastIndexOfAny(sep) > 0)
+			if (textBoxBetrag.Text.LastIndexOfAny(sep) >= 0)
 			{
 				MessageBox.Show(ResourceString.InvalidBetrag, Application.ProductName);
 				return false;

@@ -2,6 +2,8 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BudgetApp;
@@ -9,6 +11,22 @@ using Xunit;
 
 public class BookStorageTests
 {
+	[DllImport("libc")]
+	static extern int readlink(string path, byte[] buffer, int size);
+
+	/// <summary>
+	/// How many files this process holds open on the path.
+	/// </summary>
+	static int Offen(string path)
+	{
+		byte[] buffer = new byte[4096];
+		return Directory.GetFiles("/proc/self/fd").Count(fd =>
+		{
+			int n = readlink(fd, buffer, buffer.Length);
+			return n > 0 && Encoding.UTF8.GetString(buffer, 0, n) == path;
+		});
+	}
+
 	[Fact]
 	public void NewBookFromTheTemplateKeepsWhatIsWrittenAndUpdated()
 	{
@@ -19,6 +37,8 @@ public class BookStorageTests
 		b.Betrag = 20.25;
 		b.Datum = new DateTime(2019, 4, 1);
 		Assert.True(Global.UpdateDatensatz(b));
+		// Each write closes its connection to the book.
+		Assert.Equal(0, Offen(path));
 
 		Assert.True(Global.DataLoad(path));
 		Buchung back = Global.GetBuchung(id);

@@ -127,6 +127,12 @@ public class ProgramTests
 		Programm.Menu(form, "menuItem_MRU1");
 		Assert.Equal(erstes, Settings.m_currentBook);
 		Assert.Equal(2, Global.alKonto.Count);
+
+		// A file name too long for the menu keeps only itself behind "...".
+		string name = new string('b', 60) + ".mdb";
+		Settings.AddMRU(@"C:\Users\Budget\" + name);
+		typeof(FormMain).GetMethod("menuItemFile_Popup", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+		Assert.Equal("&1 ...\\" + name, Feld.Von<MenuItem>(form, "menuItem_MRU0").Text);
 		Programm.Beenden(form);
 	}
 
@@ -186,6 +192,12 @@ public class ProgramTests
 		Assert.Empty(form.listViewBuchungen.Items);
 		Assert.True(Global.DataLoad(path));
 		Assert.Empty(Global.alBuchung);
+
+		// A booking of today is taken as well.
+		Eingeben(form, DateTime.Today, 0, "30", "Car / Fuel", "Cash", "Petrol");
+		Klick(eingabe, "buttonNew", Ja);
+		Assert.True(Global.DataLoad(path));
+		Assert.Equal(DateTime.Today, ((Buchung)Assert.Single(Global.alBuchung)).Datum);
 		Programm.Beenden(form);
 	}
 
@@ -280,6 +292,12 @@ public class ProgramTests
 		Assert.Equal("Withdrawal", Feld.Von<TextBox>(eingabe, "textBoxName").Text);
 		Assert.Equal("Bank", Feld.Von<ComboBox>(eingabe, "comboVonKonto").Text);
 		Assert.True(Feld.Von<Button>(eingabe, "buttonDelete").Enabled);
+
+		// The type entries stand on the booking tab alone: the income filter goes back to all.
+		filter.SelectedIndex = (int)FilterZeit.Einnahmen;
+		Feld.Von<TabControl>(form, "tabControlMain").SelectedIndex = 1;
+		Assert.Equal(0, filter.SelectedIndex);
+		Assert.Equal(FilterZeit.Alle, Settings.m_FilterZeit);
 		Programm.Beenden(form);
 	}
 

@@ -17,14 +17,15 @@ public class PublicCallTests
 		Thread thread = new Thread(delegate ()
 		{
 			HttpListenerContext context = server.GetContext();
-			byte[] body = Encoding.ASCII.GetBytes("<html>Kontostand</html>");
+			byte[] body = Encoding.UTF8.GetBytes("<html>Kontostand für Müller: 5 €</html>");
+			context.Response.ContentType = "text/html; charset=utf-8";
 			context.Response.OutputStream.Write(body, 0, body.Length);
 			context.Response.Close();
 		});
 		thread.Start();
 		try
 		{
-			Assert.Equal("<html>Kontostand</html>", new Webpage().GetResponse("http://127.0.0.1:" + port + "/seite"));
+			Assert.Equal("<html>Kontostand für Müller: 5 €</html>", new Webpage().GetResponse("http://127.0.0.1:" + port + "/seite"));
 			Assert.True(thread.Join(5000));
 		}
 		finally
