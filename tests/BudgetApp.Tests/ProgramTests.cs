@@ -120,7 +120,8 @@ public class ProgramTests
 
 		Modal.Answer(() => Programm.Menu(form, "menuItemOpen"), f => Programm.Datei(f, zweites));
 		Assert.Empty(Global.alKonto);
-		typeof(FormMain).GetMethod("menuItemFile_Popup", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+		System.Reflection.MethodInfo dateiMenue = typeof(FormMain).GetMethod("menuItemFile_Popup", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+		dateiMenue.Invoke(form, new object[] { null, EventArgs.Empty });
 		Assert.Equal("&2 " + erstes, Feld.Von<MenuItem>(form, "menuItem_MRU1").Text);
 		Assert.False(Feld.Von<MenuItem>(form, "menuItem_MRU2").Visible);
 
@@ -131,7 +132,7 @@ public class ProgramTests
 		// A file name too long for the menu keeps only itself behind "...".
 		string name = new string('b', 60) + ".mdb";
 		Settings.AddMRU(@"C:\Users\Budget\" + name);
-		typeof(FormMain).GetMethod("menuItemFile_Popup", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+		dateiMenue.Invoke(form, new object[] { null, EventArgs.Empty });
 		Assert.Equal("&1 ...\\" + name, Feld.Von<MenuItem>(form, "menuItem_MRU0").Text);
 		Programm.Beenden(form);
 	}
