@@ -2156,8 +2156,7 @@ namespace BudgetApp {
 		{
 			SaveFileDialog dlg1 = new SaveFileDialog();
 			dlg1.Title = Global.X.GetString("SaveAs");
-			string ss = Global.X.GetString("MDB");
-			dlg1.Filter = ss;
+			dlg1.Filter = Global.X.GetString("MDB");
 			dlg1.FilterIndex = 1;
 			dlg1.RestoreDirectory=true;
 			if(dlg1.ShowDialog()==DialogResult.OK)
@@ -2409,8 +2408,7 @@ namespace BudgetApp {
 					string ss = "";
 					for(int i=0;i<item.SubItems.Count;i++)
 					{
-						string s3 = item.SubItems[i].Text;
-						ss= ss + s3;
+						ss= ss + item.SubItems[i].Text;
 						if(i<item.SubItems.Count-1){ss = ss +"\t";}
 					}
 					ss = ss + "\r\n";
