@@ -115,12 +115,12 @@ namespace BudgetApp
 			{
 				return monatsausgaben;
 			}
-			double[] einnahmen = new double[monatseinnahmen.Length];
+			double[] sparen = new double[monatseinnahmen.Length];
 			for(int i=0;i<monatseinnahmen.Length;i++)
 			{
-				einnahmen[i] = monatseinnahmen[i]-monatsausgaben[i];
+				sparen[i] = monatseinnahmen[i]-monatsausgaben[i];
 			}
-			return einnahmen;
+			return sparen;
 		}
 		private static System.Diagnostics.BooleanSwitch	dataSwitch;
 		private static System.Diagnostics.TraceSwitch	levelSwitch;
@@ -304,8 +304,7 @@ namespace BudgetApp
 
 			DateTime datum = new DateTime (1980, 1, 1, 0, 0, 0);
 			datum = datum.AddMonths (rest);
-			string monatsname = datum.ToString("MMMM");
-			return monatsname;
+			return datum.ToString("MMMM");
 		}
 		public static string JahrName(int kalmonth)
 		{
@@ -477,8 +476,7 @@ namespace BudgetApp
 			else if(typ==BuchungsTyp.Ausgaben)
 				row = 2;
 			
-			Color c = Settings.GetColor(row,false);
-			return c;
+			return Settings.GetColor(row,false);
 		}
 		public static Color GetAktionColorText(BuchungsTyp typ)
 		{
@@ -489,8 +487,7 @@ namespace BudgetApp
 			else if(typ==BuchungsTyp.Ausgaben)
 				row = 2;
 
-			Color c = Settings.GetColor(row,true);
-			return c;
+			return Settings.GetColor(row,true);
 		}
 
 		public static Color GetAktionColor(Tabelle tabelle)
@@ -502,8 +499,7 @@ namespace BudgetApp
 			else if(tabelle==Tabelle.Ausgaben)
 				row = 2;
 			
-			Color c = Settings.GetColor(row,false);
-			return c;
+			return Settings.GetColor(row,false);
 		}
 
 
@@ -643,8 +639,7 @@ namespace BudgetApp
 		public static int GetKalenderIndex(DateTime datum)
 		{
 			int monat = datum.Year*12 + datum.Month;
-			int index = Global.kalenderMonat - monat;			
-			return index;
+			return Global.kalenderMonat - monat;
 		}
 
 
@@ -1155,13 +1150,13 @@ namespace BudgetApp
 			// Placeholder, so s[0] can be read even when there is nothing to undo or redo; it
 			// matches no case.
 			string s="*";
-			if(bUndo==true && iAktion >0 && alAktion.Count>=iAktion)
+			if(bUndo && iAktion >0 && alAktion.Count>=iAktion)
 				s = alAktion[iAktion-1].ToString();
-			if(bUndo==false && iAktion >=0 && alAktion.Count>iAktion)
+			if(!bUndo && iAktion >=0 && alAktion.Count>iAktion)
 				s = alAktion[iAktion].ToString();
 			// Entries are dispatched by their first letter, so the localized strings Add, Update
 			// and Delete must start with A, U and D.
-			if((s[0]=='D' && bUndo!=false) || (s[0]=='A' && bUndo==false))
+			if((s[0]=='D' && bUndo) || (s[0]=='A' && !bUndo))
 			{
 				// Skips the action letter and the tab that follows it.
 				string name = s.Substring(2);
@@ -1169,7 +1164,7 @@ namespace BudgetApp
 				if(newid>0)
 					bReturn=true;
 			}
-			if((s[0]=='A' && bUndo!=false) || (s[0]=='D' && bUndo==false))
+			if((s[0]=='A' && bUndo) || (s[0]=='D' && !bUndo))
 			{
 				string name = s.Substring(2);
 				Buchung r = GetBuchung(name);
@@ -1674,8 +1669,7 @@ namespace BudgetApp
 		/// </summary>
 		public static Rectangle GetPrintingRectangle(Rectangle r)
 		{
-			Rectangle rectangular = new Rectangle(r.X + Settings.m_RandL, r.Y + Settings.m_RandO, r.Width -  Settings.m_RandR - Settings.m_RandL, r.Height - Settings.m_RandO - Settings.m_RandU);
-			return rectangular;
+			return new Rectangle(r.X + Settings.m_RandL, r.Y + Settings.m_RandO, r.Width -  Settings.m_RandR - Settings.m_RandL, r.Height - Settings.m_RandO - Settings.m_RandU);
 		}
 
 		/// <summary>
@@ -1725,8 +1719,7 @@ namespace BudgetApp
 			drawFormat.Alignment = StringAlignment.Near;
 			graphics.DrawString(name,font,brush,left,top,drawFormat);
 
-			DateTime date = DateTime.Today;
-			name = date.ToString("d");
+			name = DateTime.Today.ToString("d");
 			left = rectangular.Right;
 			drawFormat.Alignment = StringAlignment.Far;
 			graphics.DrawString(name,font,brush,left,top,drawFormat);
@@ -2128,8 +2121,8 @@ namespace BudgetApp
 
 			foreach(Einnahmen tmp in Global.alEinnahmen)
 			{
-				double[] gg = tmp.HelperGetArray(FilterReport.Monat);
-				wert = HelperCalculateVonBis(gg,rest,bis);
+				double[] monatswerte = tmp.HelperGetArray(FilterReport.Monat);
+				wert = HelperCalculateVonBis(monatswerte,rest,bis);
 
 				if(wert != 0)
 				{
@@ -2153,8 +2146,8 @@ namespace BudgetApp
 
 			foreach(Ausgaben tmp in Global.alAusgaben)
 			{
-				double[] gg = tmp.HelperGetArray(FilterReport.Monat);
-				wert = HelperCalculateVonBis(gg,rest,bis);
+				double[] monatswerte = tmp.HelperGetArray(FilterReport.Monat);
+				wert = HelperCalculateVonBis(monatswerte,rest,bis);
 
 				if(wert != 0)
 				{
