@@ -287,8 +287,7 @@ namespace BudgetApp
         }
         public string NachKontoString()
         {
-            string s = Global.GetKonto(nachKonto).Name;
-            return s;
+            return Global.GetKonto(nachKonto).Name;
         }
         public int Id
         {

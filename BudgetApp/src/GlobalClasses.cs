@@ -113,25 +113,25 @@ namespace BudgetApp
 			double ret = 0;
 
 			// An index past the array for the active filter yields 0 rather than throwing.
-			if ((FilterReport) Settings.m_FilterReport == FilterReport.EinAus &&
+			if (Settings.m_FilterReport == FilterReport.EinAus &&
                 i < balance.Length)
 			{
-				ret = (double) balance[i];
+				ret = balance[i];
 			}
 			else if (Settings.m_FilterReport == FilterReport.Monat &&
                 i < monatsbetrag.Length)
 			{
-				ret = (double) monatsbetrag[i];
+				ret = monatsbetrag[i];
 			}
 			else if (Settings.m_FilterReport == FilterReport.Quartal &&
                 i < quartalsbetrag.Length)
 			{
-				ret = (double) quartalsbetrag[i];
+				ret = quartalsbetrag[i];
 			}
 			else if (Settings.m_FilterReport == FilterReport.Jahr &&
                 i < jahresbetrag.Length)
 			{
-				ret = (double) jahresbetrag[i];
+				ret = jahresbetrag[i];
 			}
 
 			return ret;
@@ -502,7 +502,7 @@ namespace BudgetApp
 		{
 			// Move and resize events that fire while the form is still being placed are ignored,
 			// so they cannot overwrite the stored bounds before InitializePartTwo applies them.
-			if ( bIsLoaded == false )
+			if ( !bIsLoaded )
 				return;
 
 			// Only normal-state bounds are recorded, so a maximized window's bounds never replace
@@ -518,7 +518,7 @@ namespace BudgetApp
 
 		public static void OnResize(FormMain formmain)
 		{
-			if ( bIsLoaded == false )
+			if ( !bIsLoaded )
 				return;
 			
 			if ( formmain.WindowState == FormWindowState.Normal )
