@@ -789,9 +789,7 @@ namespace BudgetApp
 			if(buchung.Id == 0)  // new id
 				buchung.MakeNew();
 			
-			if(buchung.Okay())
-				return true;
-			return false;
+			return buchung.Okay();
 		}
 
 		public void RemoteButton(int id)

@@ -391,8 +391,7 @@ namespace DraleTor
 
 		public string MonatsName(int kalMonat)
 			{
-			int m = kalMonat % 12;
-			return MonatShort[m];
+			return MonatShort[kalMonat % 12];
 			}
 
 		#endregion
@@ -405,8 +404,7 @@ namespace DraleTor
 		private float DrawY(double arg)
 			{
 			float zPar = (float)arg;
-			float zi = p1.Y - (zPar - yStart) * (p1.Y - p3.Y) / (yStop - yStart);
-			return zi;
+			return p1.Y - (zPar - yStart) * (p1.Y - p3.Y) / (yStop - yStart);
 			}
 
 		/// <summary>
