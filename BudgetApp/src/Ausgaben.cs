@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 
 namespace BudgetApp
 {
@@ -93,23 +94,23 @@ namespace BudgetApp
 		}
 		public void Dump()
 		{
-			Global.T(4, ">>> Dump()-Ausgaben <<<<", "Func");
-			Global.T(4, ToString());
+			Global.T((int)TraceLevel.Verbose, ">>> Dump()-Ausgaben <<<<", "Func");
+			Global.T((int)TraceLevel.Verbose, ToString());
 		
 			string str = "Monat:";
 			for (int i = 0; i < monatsbetrag.Length; i++)
 				str += "\t" + monatsbetrag[i].ToString();
-			Global.T(4, str);
+			Global.T((int)TraceLevel.Verbose, str);
 
 			str = "Quartal:";
 			for (int j = 0; j < quartalsbetrag.Length; j++)
 				str += "\t" + quartalsbetrag[j].ToString();
-			Global.T(4, str);
+			Global.T((int)TraceLevel.Verbose, str);
 
 			str = "Jahr:";
 			for (int k = 0; k < jahresbetrag.Length; k++)
 				str += "\t" + jahresbetrag[k].ToString();
-			Global.T(4, str);
+			Global.T((int)TraceLevel.Verbose, str);
 		}
 		/// <summary>
 		/// Discards earlier totals and zeroes Betrag before a new report run.

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -844,7 +845,7 @@ namespace BudgetApp
 
 		public void Initialize(FormMain formmain)
 		{
-			Global.T(4,"BuchungEingabe - Initialize","Func");
+			Global.T((int)TraceLevel.Verbose,"BuchungEingabe - Initialize","Func");
 
 			parent = formmain;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
@@ -160,7 +161,7 @@ namespace BudgetApp {
 			dlgStart.Draw();
 
 			Global.Initialize(this);
-			Global.T(4, "FormMain", "Func");
+			Global.T((int)TraceLevel.Verbose, "FormMain", "Func");
 			Settings.Initialize(this);
 			// This runs before InitializeComponent with aktion false, so it only loads the most
 			// recent file and touches no controls. bDone records a failed load.

@@ -253,9 +253,9 @@ namespace BudgetApp
 			string level = "Detail";
 			bool fire = false;
 			if(levelSwitch.Level == TraceLevel.Verbose) fire=true;
-			else if(levelSwitch.Level == TraceLevel.Info && i < 4){level="Info";fire=true;}
-			else if(levelSwitch.Level == TraceLevel.Warning && i < 3){level="Warning";fire=true;}
-			else if(levelSwitch.Level == TraceLevel.Error && i < 2){level="Error";fire=true;}
+			else if(levelSwitch.Level == TraceLevel.Info && i < (int)TraceLevel.Verbose){level="Info";fire=true;}
+			else if(levelSwitch.Level == TraceLevel.Warning && i < (int)TraceLevel.Info){level="Warning";fire=true;}
+			else if(levelSwitch.Level == TraceLevel.Error && i < (int)TraceLevel.Warning){level="Error";fire=true;}
 
 			if(fire)
 			   System.Diagnostics.Trace.WriteLine(o,level);
@@ -276,9 +276,9 @@ namespace BudgetApp
 		{
 			bool fire = false;
 			if(levelSwitch.Level == TraceLevel.Verbose) fire=true;
-			else if(levelSwitch.Level == TraceLevel.Info && i < 4) fire=true;
-			else if(levelSwitch.Level == TraceLevel.Warning && i < 3) fire=true;
-			else if(levelSwitch.Level == TraceLevel.Error && i < 2) fire=true;
+			else if(levelSwitch.Level == TraceLevel.Info && i < (int)TraceLevel.Verbose) fire=true;
+			else if(levelSwitch.Level == TraceLevel.Warning && i < (int)TraceLevel.Info) fire=true;
+			else if(levelSwitch.Level == TraceLevel.Error && i < (int)TraceLevel.Warning) fire=true;
 
 			if(fire)
 				System.Diagnostics.Trace.WriteLine(o,s);
@@ -300,7 +300,7 @@ namespace BudgetApp
 			// 23761 is the counter of January 1980. Example: 24291-23761 = 530; 530%12 = 2 gives
 			// March, and 530/12 = 44 gives 1980+44 = 2024 in JahrName.
 			int index = kalmonth-23761;
-			int rest = index % 12;;
+			int rest = index % 12;
 
 			DateTime datum = new DateTime (1980, 1, 1, 0, 0, 0);
 			datum = datum.AddMonths (rest);
@@ -1791,7 +1791,7 @@ namespace BudgetApp
 				{
 					rect.X += (int)(Info.tabstop[n]*breiteMultiplikator);
 					rect.Width = (int)(Info.tabstop[n+1]*breiteMultiplikator);
-					name = item.SubItems[n].Text.ToString();
+					name = item.SubItems[n].Text;
 					drawFormat.Alignment = StringAlignment.Far;
 					if(list.Columns[n].TextAlign==HorizontalAlignment.Left)
 						drawFormat.Alignment = StringAlignment.Near;
@@ -1872,7 +1872,7 @@ namespace BudgetApp
 					{
 						rect.X += (int)(Info.tabstop[n]*breiteMultiplikator);
 						rect.Width = (int)(Info.tabstop[n+1]*breiteMultiplikator);
-						name = item.SubItems[n].Text.ToString();
+						name = item.SubItems[n].Text;
 						drawStringFormat.Alignment = StringAlignment.Far;
 						if(Global.mama.listViewKonten.Columns[n].TextAlign==HorizontalAlignment.Left)
 							drawStringFormat.Alignment = StringAlignment.Near;

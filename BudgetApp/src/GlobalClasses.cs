@@ -3,6 +3,7 @@ using System.Windows.Forms;
 namespace BudgetApp
 {
 	using System;
+	using System.Diagnostics;
 	using System.Data;
 	using System.Drawing;
 	using System.IO;
@@ -148,7 +149,7 @@ namespace BudgetApp
 				s = s + "\t" + monatsbetrag[i].ToString();
 			}
 
-			Global.T(4, s);
+			Global.T((int)TraceLevel.Verbose, s);
 
 			s = "Quartal:";
 
@@ -157,7 +158,7 @@ namespace BudgetApp
 				s = s + "\t" + quartalsbetrag[i].ToString();
 			}
 
-			Global.T(4, s);
+			Global.T((int)TraceLevel.Verbose, s);
 
 			s = "Jahr:";
 
@@ -166,7 +167,7 @@ namespace BudgetApp
 				s = s + "\t" + jahresbetrag[i].ToString();
 			}
 
-			Global.T(4, s);
+			Global.T((int)TraceLevel.Verbose, s);
 		}
 
 		/// <summary>
@@ -536,7 +537,7 @@ namespace BudgetApp
 			m_Height = formmain.Height;
 			m_WindowState = FormWindowState.Normal;
 
-			Global.T(4, "Initialize - Settings");
+			Global.T((int)TraceLevel.Verbose, "Initialize - Settings");
 
 			string default_xml_path = Application.StartupPath + @"\SettingsellaNix.xml";
 			string my_xml_path = Application.StartupPath + @"\MySettingsellaNix.xml";

@@ -1,6 +1,7 @@
 namespace BudgetApp
 {
 	using System;
+	using System.Diagnostics;
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Text;
@@ -722,7 +723,7 @@ namespace BudgetApp
 		/// <param name="formmain"></param>
 		public void Initialize(FormMain formmain)
 		{
-			Global.T(4, "BuchungEingabe - Initialize", "Func");
+			Global.T((int)TraceLevel.Verbose, "BuchungEingabe - Initialize", "Func");
 
 			parent = formmain;
 			buchung = new Dauerauftrag();
