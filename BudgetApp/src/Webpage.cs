@@ -46,9 +46,9 @@ namespace BudgetApp
 
                 return html;
             }
-            catch (Exception Exception1)
+            catch (Exception ex)
             {
-                Console.WriteLine("--> Fehler: " + Exception1.Message);
+                Console.WriteLine("--> Fehler: " + ex.Message);
             }
             finally
             {
