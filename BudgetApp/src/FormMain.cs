@@ -2275,7 +2275,7 @@ namespace BudgetApp {
 			catch(System.Exception ex)
 			{
 				MessageBox.Show(ex.Message);
-				MessageBox.Show(ex.Message.ToString());
+				MessageBox.Show(ex.Message);
 			}
 		}
 
