@@ -1438,10 +1438,13 @@ namespace BudgetApp
 		}
 		/// <summary>
 		/// Adds, updates or deletes a standing order in the book and keeps a copy of it in
-		/// alDauerauftrag, so later edits in the entry form do not reach the list unsaved.
+		/// alDauerauftrag, so later edits in the entry form do not reach the list unsaved. An added
+		/// order gets a fresh id, as a booking does.
 		/// </summary>
 		public static bool DauerauftragAktion(Dauerauftrag dauer, DataAktion aktion)
 		{
+			if(aktion == DataAktion.DataNew)
+				dauer.MakeNew();
 			if(!ExecuteNonQuery(dauer.GetCommand(aktion)))
 				return false;
 			foreach(Dauerauftrag tmp in alDauerauftrag)

@@ -59,6 +59,32 @@ public class DauerTests
 	}
 
 	[Fact]
+	public void TwoOrdersEnteredOneAfterTheOtherKeepIdsOfTheirOwn()
+	{
+		string path = Book.MitStammdaten();
+		DlgDauer view = new DlgDauer(Book.Form);
+		view.Show();
+		Eingeben(view.dauerEingabe, new DateTime(2027, 1, 1), 2, "700", "Rent");
+		view.dauerEingabe.RemoteButton(1);
+		Feld.Von<TextBox>(view.dauerEingabe, "textBoxName").Text = "Gym";
+		Feld.Von<TextBox>(view.dauerEingabe, "textBoxBetrag").Text = "30";
+		view.dauerEingabe.RemoteButton(1);
+		Assert.Equal(2, view.listViewDauer.Items.Count);
+
+		Assert.True(Global.DataLoad(path));
+		Assert.Equal(2, Global.alDauerauftrag.Count);
+		Assert.NotEqual(((Dauerauftrag)Global.alDauerauftrag[0]).Id, ((Dauerauftrag)Global.alDauerauftrag[1]).Id);
+
+		foreach (ListViewItem item in view.listViewDauer.Items)
+			item.Selected = item.SubItems[6].Text == "Gym";
+		view.dauerEingabe.RemoteButton(3);
+		Assert.Single(view.listViewDauer.Items);
+		view.Dispose();
+		Assert.True(Global.DataLoad(path));
+		Assert.Equal("Rent", ((Dauerauftrag)Assert.Single(Global.alDauerauftrag)).Name);
+	}
+
+	[Fact]
 	public void AStartDateNotAfterTodayIsRefused()
 	{
 		Book.MitStammdaten();
